@@ -12,13 +12,13 @@ namespace AxDCOCXAOLLib
 		/// <summary>
 		/// Parent container.
 		/// </summary>
-		private LanravexControlHost parent;
+		private AxDCOcxLanravex parent;
 		
 		/// <summary>
 		/// Construct a new event multicaster object.
 		/// </summary>
 		/// <param name="parent">new containing object</param>
-		public AxDCOcxLanravexEventMulticaster(LanravexControlHost parent) 
+		public AxDCOcxLanravexEventMulticaster(AxDCOcxLanravex parent) 
 		{
 			this.parent = parent;
 		}

@@ -7,7 +7,7 @@ namespace AxDCOCXAOLLib
 [System.ComponentModel.DefaultEvent("PathChangedEx")]
 [System.ComponentModel.DesignTimeVisible(true)]
 [System.Windows.Forms.AxHost.ClsidAttribute("{66043874-8b5a-415b-963e-6360c52b5b12}")]
-public class LanravexControlHost:
+public class AxDCOcxLanravex:
     System.Windows.Forms.AxHost
 {
     private DCOCXAOLLib._DDCOcxLanravex ocx;
@@ -18,7 +18,7 @@ public class LanravexControlHost:
     /// This CLSID must stay identical to the ClsidAttribute on the class, or the designer and
     /// runtime would refer to different controls.
     /// </summary>
-    public LanravexControlHost() :
+    public AxDCOcxLanravex() :
         base("66043874-8b5a-415b-963e-6360c52b5b12")
     {
     }

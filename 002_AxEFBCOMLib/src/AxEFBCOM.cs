@@ -8,7 +8,7 @@ namespace AxEFBCOMLib
 	public class AxEFBCOM : System.Windows.Forms.AxHost
 	{
 		
-		private EFBCOMLib._DEFBCOM ocx;
+		private EFBCOMLib.IEfbCommands ocx;
 		
 		private AxEFBCOMEventMulticaster eventMulticaster;
 		
@@ -89,7 +89,7 @@ namespace AxEFBCOMLib
 				// that can funnel events to the parent AxHost control.
 				this.eventMulticaster = new AxEFBCOMEventMulticaster(this);
 				// Create a connection point to listen for events from the actual OCX.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(EFBCOMLib._DEFBCOMEvents));
+				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(EFBCOMLib.IEfbComEvents));
 			}
 			catch (System.Exception )
 			{
@@ -115,7 +115,7 @@ namespace AxEFBCOMLib
 			{
 				// A failed cast is swallowed, leaving ocx null so every wrapper method throws
 				// InvalidActiveXStateException instead of calling the component.
-				this.ocx = ((EFBCOMLib._DEFBCOM)(this.GetOcx()));
+				this.ocx = ((EFBCOMLib.IEfbCommands)(this.GetOcx()));
 			}
 			catch (System.Exception )
 			{
@@ -156,7 +156,7 @@ namespace AxEFBCOMLib
 	/// Connection Point.
 	///</summary>
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class AxEFBCOMEventMulticaster : EFBCOMLib._DEFBCOMEvents
+	public class AxEFBCOMEventMulticaster : EFBCOMLib.IEfbComEvents
 	{
 		
 		private AxEFBCOM parent;

@@ -387,5 +387,8 @@ namespace DCOCXAOLLib
         public virtual extern int DisDVDDriveEX(int dwDisplayDVDDrive);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x15)]
         public virtual extern void SetPartitionFilter([In, MarshalAs(UnmanagedType.BStr)] string strFilter);
+
+        public virtual extern event _DDCOcxLanravexEvents_PathChangedExEventHandler PathChangedEx;
+        public virtual extern event _DDCOcxLanravexEvents_RemoteNeedPwdEventHandler RemoteNeedPwd;
     }
 }

@@ -28,5 +28,7 @@ namespace EFBCOMLib
         /// </summary>
         [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Dispatch(uint ulCmd, [In, MarshalAs(UnmanagedType.BStr)] string strCmd);
+
+        public virtual extern event EfbComEventHandler EfbComEvent;
     }
 }

@@ -1,0 +1,93 @@
+// Part of the stand-ins for the backup engine and the folder browser (see README): the machine they
+// answer for, read from machine.xml (the file named by the EFB_MACHINE variable, else the one beside
+// the program). Each volume, USB device and disc writer of that machine is a folder under its Root.
+using System;
+using System.IO;
+using System.Xml;
+
+namespace EfbEngineStub
+{
+    public static class Machine
+    {
+        private static XmlDocument document;
+        private static string root;
+
+        public static XmlElement Data
+        {
+            get
+            {
+                if (document == null)
+                {
+                    string file = Environment.GetEnvironmentVariable("EFB_MACHINE");
+                    if (string.IsNullOrEmpty(file))
+                    {
+                        file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "machine.xml");
+                    }
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(file);
+                    root = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), Text(doc.DocumentElement, "Root"));
+                    foreach (XmlNode letter in doc.SelectNodes("//Volume/Letter | //item/letter | //disc/letter"))
+                    {
+                        Directory.CreateDirectory(Path.Combine(root, letter.InnerText.Trim()));
+                    }
+                    document = doc;
+                }
+                return document.DocumentElement;
+            }
+        }
+
+        /// <summary>The folder that holds one folder per drive letter.</summary>
+        public static string Root
+        {
+            get { XmlElement data = Data; return root; }
+        }
+
+        public static string Text(XmlNode node, string path)
+        {
+            XmlNode found = node.SelectSingleNode(path);
+            return found == null ? "" : found.InnerText.Trim();
+        }
+
+        /// <summary>
+        /// Maps a path of the machine ("D:\SolveFen\a.tbr") to its folder here; any other path only
+        /// gets its separators turned.
+        /// </summary>
+        public static string MapPath(string path)
+        {
+            path = path.Trim().Replace('\\', '/');
+            if (path.Length >= 2 && path[1] == ':' && char.IsLetter(path[0]))
+            {
+                return Path.Combine(Root, char.ToUpperInvariant(path[0]) + path.Substring(2));
+            }
+            return path;
+        }
+
+        /// <summary>The machine's own path of a folder or file under Root: "D:\SolveFen\a.tbr".</summary>
+        public static string MachinePath(string local)
+        {
+            string full = Path.GetFullPath(local);
+            string top = Path.GetFullPath(Root).TrimEnd('/') + "/";
+            if (!full.StartsWith(top) || full.Length <= top.Length)
+            {
+                return local;
+            }
+            string rest = full.Substring(top.Length);
+            int slash = rest.IndexOf('/');
+            return slash < 0 ? rest + ":\\" : rest.Substring(0, slash) + ":\\" + rest.Substring(slash + 1).Replace('/', '\\');
+        }
+
+        /// <summary>Bytes of all files under a folder (0 when it does not exist).</summary>
+        public static long FolderSize(string folder)
+        {
+            long size = 0;
+            if (Directory.Exists(folder))
+            {
+                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                {
+                    size += new FileInfo(file).Length;
+                }
+            }
+            return size;
+        }
+    }
+}
