@@ -15,7 +15,7 @@ namespace EfbEngineStub
     public class FolderBrowser : Control, _DDCOcxLanravex, IConnectionPointContainer
     {
         private readonly EventSinks sinks = new EventSinks(typeof(_DDCOcxLanravexEvents).GUID);
-        private readonly TreeView tree = new TreeView();
+        private readonly System.Windows.Forms.TreeView tree = new System.Windows.Forms.TreeView();
         private int type = 8;
 
         public FolderBrowser()

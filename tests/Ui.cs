@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace DALNETOR.Tests
 {
@@ -13,9 +15,12 @@ namespace DALNETOR.Tests
     internal static class Ui
     {
         private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+        private static readonly List<Timer> Answers = new List<Timer>();
 
         static Ui()
         {
+            // The program expects its folder with a separator at the end; the runner's domain has none.
+            Program.m_DMexePath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             Thread thread = new Thread(() =>
             {
                 foreach (Action action in Queue.GetConsumingEnumerable())
@@ -44,6 +49,11 @@ namespace DALNETOR.Tests
                 }
                 finally
                 {
+                    foreach (Timer timer in Answers)
+                    {
+                        timer.Dispose();
+                    }
+                    Answers.Clear();
                     done.Set();
                 }
             });
@@ -52,6 +62,36 @@ namespace DALNETOR.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
+        }
+
+        /// <summary>
+        /// Until the test body ends, hands every window of type T that shows (modal ones included)
+        /// to the handler, once.
+        /// </summary>
+        public static void Answer<T>(Action<T> handler) where T : Form
+        {
+            List<Form> answered = new List<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (form is T && form.Visible && !answered.Contains(form))
+                    {
+                        answered.Add(form);
+                        handler((T)form);
+                    }
+                }
+            };
+            Answers.Add(timer);
+            timer.Start();
+        }
+
+        /// <summary>The control of that name on the window.</summary>
+        public static TControl Find<TControl>(Control parent, string name) where TControl : Control
+        {
+            return (TControl)parent.Controls.Find(name, true)[0];
         }
 
         /// <summary>Pumps messages until the condition holds; false when the time runs out.</summary>

@@ -7,7 +7,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 export MONO_IOMAP=all
 cd tests/bin/UI
 if [ -n "${DISPLAY:-}" ]; then
-  mono "$runner" DALNETOR.Tests.dll -parallel none "$@"
+  mono "$runner" DALNETOR.Tests.dll -parallel none -noshadow "$@"
 else
-  xvfb-run -a mono "$runner" DALNETOR.Tests.dll -parallel none "$@"
+  xvfb-run -a mono "$runner" DALNETOR.Tests.dll -parallel none -noshadow "$@"
 fi

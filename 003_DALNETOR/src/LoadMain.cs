@@ -77,7 +77,8 @@ namespace DALNETOR
                 if (Program.registerInfo.ProductType == "2")//pe
                 {
                     efbComOcx.Dispatch(62u, @"<EFB><cmd>62</cmd></EFB>");
-                    pictureBox1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource\" + Program.registerInfo.ProductLanguage + @"\Image\logo_PE.bmp");
+                    timer1.Start();
+                    pictureBox1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource/" + Program.registerInfo.ProductLanguage + @"/Image/logo_PE.bmp");
                     this.Text = ReadXmlSource.ReadNodeString(4, "ABOUT_PRODUCT_NAME_PE");//PE工具
                 }
                 else if (Program.registerInfo.ProductType == "0")//system
@@ -85,17 +86,17 @@ namespace DALNETOR
                     ShowRegister();
                     timer1.Start();
                     this.Text = ReadXmlSource.ReadNodeString(4, "ABOUT_PRODUCT_NAME");
-                    pictureBox1.Image = Image.FromFile(Program.m_DMexePath + @"resource\" + Program.registerInfo.ProductLanguage + @"\Image\logo.gif");
+                    pictureBox1.Image = Image.FromFile(Program.m_DMexePath + @"resource/" + Program.registerInfo.ProductLanguage + @"/Image/logo.gif");
                 }
                 else//free
                 {
-                    this.pictureBox1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource\" + Program.registerInfo.ProductLanguage + @"\Image\logo.gif");
+                    this.pictureBox1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource/" + Program.registerInfo.ProductLanguage + @"/Image/logo.gif");
                     timer1.Start();
                 }
             }
             catch (Exception)
             {
-                this.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource\" + Program.registerInfo.ProductLanguage + @"\Image\logo.gif");
+                this.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"resource/" + Program.registerInfo.ProductLanguage + @"/Image/logo.gif");
             }
 
         }
@@ -180,7 +181,7 @@ namespace DALNETOR
                         }
                         else
                         {
-
+                            timer1.Start();
                         }
                     }
                     else
