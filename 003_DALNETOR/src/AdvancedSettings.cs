@@ -141,20 +141,20 @@ namespace DALNETOR
             //set from title
             this.Text = Main.porjTitle;
             this.Icon = Main.mainUI.Icon;
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + @"\tsclose.png");
+            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose.png");
             if (Program.registerInfo.ProductGuid == "0")
             {
-                this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_free.jpg"); 
+                this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_free.jpg"); 
             }
             else
             {
                 if (Program.registerInfo.ProductID == "22")
                 {
-                    this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_Workstation.jpg");
+                    this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_Workstation.jpg");
                 }
                 else
                 {
-                    this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_Server.jpg");
+                    this.panel3.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_Server.jpg");
                 }
             }
         }
@@ -190,6 +190,10 @@ namespace DALNETOR
                 chooseModeControl = new ChooseModeControl(detail);
                 pwdProtectionControl1 = new PwdProtectionControl(detail);
                 backupSource = new BackupSource(detail);
+                imgSplitControl1 = new ImgSplitControl(detail);
+                backupPriorityControl1 = new BackupPriorityControl(detail);
+                netConnectionSpeedControl1 = new NetConnectionSpeedControl(detail);
+                optionalControl1 = new OptionalControl(detail);
 
                 // Type "2" gets the mode, password, split, priority, speed and description rows.
                 // Other types get only the backup source, mode and password rows.
@@ -741,7 +745,7 @@ namespace DALNETOR
             {
                 // If the image file is missing, the error is logged and the button keeps its
                 // current background.
-                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Hover.png");
+                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Hover.png");
             }
             catch(Exception ex)
             {
@@ -755,7 +759,7 @@ namespace DALNETOR
             Button bt = sender as Button;
             try
             {
-                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Normal.png");
+                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {
@@ -796,17 +800,17 @@ namespace DALNETOR
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + @"\tsclose_2.png");
+            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose_2.png");
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + @"\tsclose_2.png");
+            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose_2.png");
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
-            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + @"\tsclose.png");
+            lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose.png");
         }
         #endregion
     }

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using CommonControls;
 using DALNETOR.ConsoleForms;
 using DALNETOR.UserControlFormNavigation;
 using DALNETOR.MessageForm;
@@ -809,7 +808,7 @@ namespace DALNETOR
             {
                 // Shared by all page buttons; the image is read from disk on each hover and a
                 // missing file is only logged.
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -826,7 +825,7 @@ namespace DALNETOR
             try
             {
                 // Restores the normal background; a missing file is only logged.
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {
@@ -884,7 +883,7 @@ namespace DALNETOR
         /// <param name="e"></param>
         private void link_IsoFile_Click(object sender, EventArgs e)
         {
-            MessageLinkIso message = new MessageLinkIso();
+            MyMessageBox message = new MyMessageBox(ReadXmlSource.ReadNodeString(5, "TBRLink_DownLoad_32bit_Bootiso"));
             message.TopMost = true;
             message.ShowDialog();
         }

@@ -1,5 +1,4 @@
 using DALNETOR.MessageForms;
-using DALNETOR.XmlControl;
 using System;
 using System.Drawing;
 using System.IO;
@@ -576,7 +575,7 @@ namespace DALNETOR
             {
                 // Hover images are loaded from disk on every mouse enter, and a missing file is
                 // only logged.
-                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -589,7 +588,7 @@ namespace DALNETOR
             Button _Button = sender as Button;
             try
             {
-                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -627,7 +627,7 @@ namespace DALNETOR
 
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception)
             {
@@ -641,7 +641,7 @@ namespace DALNETOR
 
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception)
             {

@@ -115,6 +115,19 @@ namespace DALNETOR
         public static string clickImagePath = "";
 
         public static string OneFalgType = "1";
+
+        /// <summary>The kinds of WriteLog entries.</summary>
+        public static class TraceLevel
+        {
+            public const int Error = 2;
+            public const int Info = 0;
+        }
+
+        /// <summary>Tags of DebugMsg output.</summary>
+        public static class Severity
+        {
+            public const int Debug = 4;
+        }
         #endregion
 
         #region 公共方法 

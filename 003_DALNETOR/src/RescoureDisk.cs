@@ -387,7 +387,7 @@ namespace DALNETOR
                     messageWait_Disk.ShowDialog();
 
                     var attributexmlDiskMsg = new XmlDocument();
-                    Program.DebugMsg(messageWait_Disk.StringXml);
+                    Program.DebugMsg(messageWait_Disk.StringXml, "", 0);
                     attributexmlDiskMsg.LoadXml(messageWait_Disk.StringXml);
                     bool bl_Load_Disk2 = false;
                     XmlNode nodelstDiskMsg = attributexmlDiskMsg.DocumentElement;
@@ -673,7 +673,7 @@ namespace DALNETOR
             try
             {
                 bt.BackgroundImage =
-                   Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                   Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception)
             {
@@ -693,7 +693,7 @@ namespace DALNETOR
             try
             {
                 bt.BackgroundImage =
-                Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception)
             {

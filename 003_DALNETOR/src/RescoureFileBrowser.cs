@@ -191,7 +191,7 @@ namespace DALNETOR
         private void ChooseFolder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ArrayList list = new ArrayList();
-            Browser Browser = new Browser(list, 1);
+            BrowserSavePath Browser = new BrowserSavePath(list, 1);
             Browser.Title = ReadXmlSource.ReadNodeString(2, "Restore_EFB_Title");
             DialogResult result = Browser.ShowDialog();
             if (result == DialogResult.Yes)
@@ -340,7 +340,7 @@ namespace DALNETOR
             Button Btn_Next = sender as Button;
             try
             {
-                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -352,7 +352,7 @@ namespace DALNETOR
             Button Btn_Next = sender as Button;
             try
             {
-                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -820,7 +820,7 @@ namespace DALNETOR
             try
             {
                 // A failure to load the image leaves the current background and is only logged.
-                btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -833,7 +833,7 @@ namespace DALNETOR
             Button btn_sender = sender as Button;
             try
             {
-                btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

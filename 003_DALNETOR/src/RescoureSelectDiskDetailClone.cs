@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DALNETOR.MessageForm;
 using DALNETOR.MessageForms;
-using DALNETOR.UserControlForm;
 using DALNETOR.UserControlFormNavigation;
 using System;
 using System.Collections;

@@ -103,23 +103,23 @@ namespace DALNETOR.MessageForm
             //窗口标题
             this.Text = Main.porjTitle;
             this.Icon = Main.mainUI.Icon;                   //使用主界面的图标
-            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose.png");
+            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose.png");
             // ProductGuid "0" selects the free banner before ProductID is looked at. ProductID
             // "22" selects the workstation banner, and anything else the server banner.
             if (Program.registerInfo.ProductGuid == "0")
             {
-                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_free.jpg");
+                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_free.jpg");
             }
             else if (Program.registerInfo.ProductID == "22")
             {
-                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_Workstation.jpg");
+                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_Workstation.jpg");
             }
             else
             {
-                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "\\Image\\" + "bg-top_Server.jpg");
+                this.panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "/Image/" + "bg-top_Server.jpg");
             }
 
-            this.lbl_Title.Text = ReadXmlSource.ReadNodeString(1, "One_Click_Backup");
+            this.lbl_Title.Text = this.title;
             this.btn_cancel.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
             this.Btn_OK.Text = ReadXmlSource.ReadNodeString(1, "Button_OK");
             this.btn_goto.Text = ReadXmlSource.ReadNodeString(1, "Button_GoTo");
@@ -297,7 +297,7 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Hover.png");
             }
             catch (Exception ot)
             {
@@ -314,7 +314,7 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Normal.png");
             }
             catch (Exception ot)
             {
@@ -341,17 +341,17 @@ namespace DALNETOR.MessageForm
 
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
-            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose_2.png");
+            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose_2.png");
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
-            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose_2.png");
+            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose_2.png");
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
-            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose.png");
+            this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose.png");
         }
 
         private void btn_goto_Click(object sender, EventArgs e)

@@ -75,7 +75,7 @@ namespace DALNETOR.MessageForms
             {
                 // The hover image is reloaded from disk on every enter and leave. If loading
                 // fails, the button keeps its current image and only a log line is written.
-                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace DALNETOR.MessageForms
             Button btn_Next = sender as Button;
             try
             {
-                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -82,7 +82,7 @@ namespace DALNETOR.UserControlAdvanced
             Button txt = sender as Button;
             try
             {
-                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace DALNETOR.UserControlAdvanced
             Button txt = sender as Button;
             try
             {
-                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

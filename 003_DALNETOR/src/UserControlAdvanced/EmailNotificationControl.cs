@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DALNETOR.Model;
 using DALNETOR.MessageForms;
-using DALNETOR.Models;
 
 namespace DALNETOR.UserControlAdvanced
 {
@@ -292,7 +290,7 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception err)
             {
@@ -305,7 +303,7 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception err)
             {

@@ -119,8 +119,8 @@ namespace DALNETOR.UserControlAdvanced
             {
                 // A missing image file is only logged, and the buttons keep working without a
                 // background.
-                btn_Edit.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
-                btn_RestoreDefault.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                btn_Edit.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                btn_RestoreDefault.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {
@@ -263,7 +263,7 @@ namespace DALNETOR.UserControlAdvanced
 
             try
             {
-                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace DALNETOR.UserControlAdvanced
 
             try
             {
-                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

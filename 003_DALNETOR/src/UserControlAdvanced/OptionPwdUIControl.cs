@@ -109,7 +109,7 @@ namespace DALNETOR.UserControlAdvanced
             Button bn_Next = sender as Button;
             try
             {
-                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Hover.png");
+                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -126,7 +126,7 @@ namespace DALNETOR.UserControlAdvanced
             Button bn_Next = sender as Button;
             try
             {
-                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\imageMain\ButtonBG_Normal.png");
+                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -99,7 +99,7 @@ namespace DALNETOR.UserControlAdvanced
             try
             {
                 // A missing image is only logged; the button keeps its current background.
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception imageError)
             {
@@ -113,7 +113,7 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception imageError)
             {

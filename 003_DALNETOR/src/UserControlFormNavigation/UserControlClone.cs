@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using ROCK.Encrypt;
 using DALNETOR.UserControlTools;
 using DALNETOR.MessageForms;
-using MirrorDrivers;
 using System.Collections;
 using DALNETOR.MessageForm;
-using TorraNorBackup;
 using EnhancedGlassButton;
 
 namespace DALNETOR.UserControlFormNavigation
@@ -48,12 +45,12 @@ namespace DALNETOR.UserControlFormNavigation
 
             // Image.FromFile throws if a file is missing under m_DMexePath. It also keeps the file
             // locked while the image lives. These calls replace the designer images on every tile.
-            this.Btn_Bootable.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\Start-up Disc.bmp");
-            this.Btn_log.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\File Backup.bmp");
-            this.Btn_Check_Integration.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\tools_checkimage.jpg");
-            this.Btn_Mount.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\mount_image.jpg");
-            this.Btn_Recovery_Manager.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\preos.bmp");
-            this.Btn_Toaster.Image = Image.FromFile(Program.m_DMexePath + "Image\\Icon\\Toaster.png");
+            this.Btn_Bootable.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/Start-up Disc.bmp");
+            this.Btn_log.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/File Backup.bmp");
+            this.Btn_Check_Integration.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/tools_checkimage.jpg");
+            this.Btn_Mount.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/mount_image.jpg");
+            this.Btn_Recovery_Manager.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/preos.bmp");
+            this.Btn_Toaster.Image = Image.FromFile(Program.m_DMexePath + "Image/Icon/Toaster.png");
 
             lbl_Bootable_Note.Text = ReadXmlSource.ReadNodeString(0, "start_up_disk_note");
             lbl_Check_Integration_Note.Text = ReadXmlSource.ReadNodeString(0, "Tools_checkimage_note");
@@ -131,7 +128,7 @@ namespace DALNETOR.UserControlFormNavigation
             ArrayList arr = new System.Collections.ArrayList();
             // Browser gets the empty list and fills it. The code below reads indexes 0 to 2 as
             // project path, user name and password.
-            DALNETOR.MessageForm.Browser bw = new DALNETOR.MessageForm.Browser(arr, 3);
+            DALNETOR.MessageForm.BrowserSavePath bw = new DALNETOR.MessageForm.BrowserSavePath(arr, 3);
             bw.Title = ReadXmlSource.ReadNodeString(1, "MountImage_Page_Title");
             DialogResult result = bw.ShowDialog();
 

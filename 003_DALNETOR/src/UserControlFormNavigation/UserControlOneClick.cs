@@ -44,6 +44,24 @@ namespace DALNETOR.UserControlFormNavigation
             }
         }
 
+        private void ShowPage(UserControl page)
+        {
+            panlControl.Panel2.Controls.Clear();
+            page.Dock = DockStyle.Fill;
+            page.Location = new Point(0, 0);
+            panlControl.Panel2.Controls.Add(page);
+        }
+
+        private void Backup_Click(object sender, EventArgs e)
+        {
+            ShowPage(new RescoureSelectDiskDetailClone(panlControl));
+        }
+
+        private void Restore_Click(object sender, EventArgs e)
+        {
+            ShowPage(new RescoureControl(panlControl));
+        }
+
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
@@ -88,6 +106,7 @@ namespace DALNETOR.UserControlFormNavigation
             this.Btn_Backup.Name = "Btn_Backup";
             this.Btn_Backup.Size = new System.Drawing.Size(60, 60);
             this.Btn_Backup.TabIndex = 0;
+            this.Btn_Backup.Click += new System.EventHandler(this.Backup_Click);
             // 
             // Btn_Restore
             // 
@@ -99,6 +118,7 @@ namespace DALNETOR.UserControlFormNavigation
             this.Btn_Restore.Name = "Btn_Restore";
             this.Btn_Restore.Size = new System.Drawing.Size(60, 60);
             this.Btn_Restore.TabIndex = 0;
+            this.Btn_Restore.Click += new System.EventHandler(this.Restore_Click);
             // 
             // lbl_Backup
             // 
@@ -111,6 +131,7 @@ namespace DALNETOR.UserControlFormNavigation
             this.lbl_Backup.Size = new System.Drawing.Size(91, 16);
             this.lbl_Backup.TabIndex = 1;
             this.lbl_Backup.TabStop = true;
+            this.lbl_Backup.Click += new System.EventHandler(this.Backup_Click);
             // 
             // lbl_Restore
             // 
@@ -123,6 +144,7 @@ namespace DALNETOR.UserControlFormNavigation
             this.lbl_Restore.Size = new System.Drawing.Size(91, 16);
             this.lbl_Restore.TabIndex = 1;
             this.lbl_Restore.TabStop = true;
+            this.lbl_Restore.Click += new System.EventHandler(this.Restore_Click);
             // 
             // lbl_Backup_Note
             // 

@@ -397,7 +397,7 @@ namespace DALNETOR.UserControlTools
             Button bt = sender as Button;
             try
             {
-                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -415,7 +415,7 @@ namespace DALNETOR.UserControlTools
             Button bt = sender as Button;
             try
             {
-                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

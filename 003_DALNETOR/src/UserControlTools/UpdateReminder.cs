@@ -48,15 +48,15 @@ namespace DALNETOR.UserControlTools
                 // image.
                 if (Program.registerInfo.ProductGuid == "0")
                 {//free
-                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "" + @"\Image\bg-top_free.jpg");
+                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "" + @"/Image/bg-top_free.jpg");
                 }
                 else if (Program.registerInfo.ProductID == "22")
                 {//L3
-                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "" + @"\Image\bg-top_Workstation.jpg");
+                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "" + @"/Image/bg-top_Workstation.jpg");
                 }
                 else
                 {//L4
-                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource\\" + Program.registerInfo.ProductLanguage + "" + @"\Image\bg-top_Server.jpg");
+                    panel2.BackgroundImage = Image.FromFile(Program.m_DMexePath + "resource/" + Program.registerInfo.ProductLanguage + "" + @"/Image/bg-top_Server.jpg");
                 }
 
                 //获取本地版本
@@ -182,7 +182,7 @@ namespace DALNETOR.UserControlTools
             // Shared by mouse events, so the sender is cast rather than using btn_Close directly.
             Button btn = sender as Button;
             try {  
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");//关闭
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");//关闭
             }
             catch (Exception ex) {
                 Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
@@ -192,7 +192,7 @@ namespace DALNETOR.UserControlTools
         {
             Button btn = sender as Button;
             try {
-                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");//关闭
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");//关闭
             }
             catch (Exception ex) {
                 Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);

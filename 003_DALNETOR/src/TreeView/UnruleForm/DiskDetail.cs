@@ -55,9 +55,9 @@ namespace TreeView.UnruleForm
                 // The three images share one try, so a missing file skips the ones after it.
                 // m_DMexePath must end in a path separator because the names are appended
                 // directly.
-                pal_Disk.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\DiskBg_Normal.png");
-                pal_VolumeContainer.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\Volume_PanelBg.png");
-                pal_VolumeSpace.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\VolumeSpace_PanelBg.png");
+                pal_Disk.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/DiskBg_Normal.png");
+                pal_VolumeContainer.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/Volume_PanelBg.png");
+                pal_VolumeSpace.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/VolumeSpace_PanelBg.png");
             }
             catch (Exception er)
             {
@@ -157,7 +157,7 @@ namespace TreeView.UnruleForm
                                 // Loaded for each volume outside any local try. A missing file
                                 // throws to the outer catch before this box is added, so no
                                 // further volumes are shown.
-                                panel3.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image\\imageMain\\FreeSpaceBg_Bar.png");
+                                panel3.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/FreeSpaceBg_Bar.png");
                                 panel3.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                                     | AnchorStyles.Right)));
                                 panel3.Controls.Add(pictureBox1);

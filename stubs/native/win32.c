@@ -1,7 +1,8 @@
-/* Stand-in for the Win32 functions of kernel32.dll that the program imports (Program.cs): the INI
- * profile API working on real INI files (backslashes in paths are separators, names match without
- * regard to case as on Windows), OutputDebugString (to stderr when DALNETOR_DEBUG is set) and the
- * two process calls. App.config maps kernel32.dll to this library. */
+/* Stand-in for the Win32 functions the program imports from kernel32.dll (Program.cs) and shell32.dll
+ * (RescoureControl): the INI profile API working on real INI files (backslashes in paths are
+ * separators, names match without regard to case as on Windows), OutputDebugString (to stderr when
+ * DALNETOR_DEBUG is set), the two process calls, and SHGetSpecialFolderPath for the Desktop.
+ * App.config maps both DLLs to this library. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -283,5 +284,16 @@ int GetUserDefaultLangID(void)
 
 int SetProcessWorkingSetSize(void *process, int min, int max)
 {
+    return 1;
+}
+
+/* Only CSIDL_DESKTOP (0): this user's Desktop folder ($XDG_DESKTOP_DIR, else $HOME/Desktop). */
+int SHGetSpecialFolderPath(void *owner, char *path, int folder, int create)
+{
+    const char *desktop = getenv("XDG_DESKTOP_DIR"), *home = getenv("HOME");
+    if (folder != 0) return 0;
+    if (desktop && *desktop) snprintf(path, 260, "%s", desktop);
+    else snprintf(path, 260, "%s/Desktop", home ? home : "");
+    if (create) mkdir(path, 0755);
     return 1;
 }
