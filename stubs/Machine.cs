@@ -11,6 +11,7 @@ namespace EfbEngineStub
     {
         private static XmlDocument document;
         private static string root;
+        private static string folder;
 
         public static XmlElement Data
         {
@@ -25,7 +26,8 @@ namespace EfbEngineStub
                     }
                     XmlDocument doc = new XmlDocument();
                     doc.Load(file);
-                    root = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), Text(doc.DocumentElement, "Root"));
+                    folder = Path.GetDirectoryName(Path.GetFullPath(file));
+                    root = Path.Combine(folder, Text(doc.DocumentElement, "Root"));
                     foreach (XmlNode letter in doc.SelectNodes("//Volume/Letter | //item/letter | //disc/letter"))
                     {
                         Directory.CreateDirectory(Path.Combine(root, letter.InnerText.Trim()));
@@ -40,6 +42,12 @@ namespace EfbEngineStub
         public static string Root
         {
             get { XmlElement data = Data; return root; }
+        }
+
+        /// <summary>The folder of machine.xml, where the engine also keeps its jobs.</summary>
+        public static string Folder
+        {
+            get { XmlElement data = Data; return folder; }
         }
 
         public static string Text(XmlNode node, string path)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,6 +22,12 @@ namespace DALNETOR.Tests
         {
             // The program expects its folder with a separator at the end; the runner's domain has none.
             Program.m_DMexePath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            // A fresh copy of the stand-ins' machine for this run, with short tasks.
+            Machine = Path.Combine(Path.GetTempPath(), "dalnetor-tests-" + Guid.NewGuid().ToString("N"));
+            Copy(Program.m_DMexePath + "machine", Path.Combine(Machine, "machine"));
+            File.WriteAllText(Path.Combine(Machine, "machine.xml"), File.ReadAllText(Program.m_DMexePath + "machine.xml").Replace("<TaskSeconds>8</TaskSeconds>", "<TaskSeconds>2</TaskSeconds>"));
+            Environment.SetEnvironmentVariable("EFB_MACHINE", Path.Combine(Machine, "machine.xml"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Machine, "Desktop"));
             Thread thread = new Thread(() =>
             {
                 foreach (Action action in Queue.GetConsumingEnumerable())
@@ -31,6 +38,22 @@ namespace DALNETOR.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+        }
+
+        /// <summary>The folder of this run's machine.xml; its drives are under machine/.</summary>
+        public static readonly string Machine;
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            foreach (string folder in Directory.GetDirectories(from))
+            {
+                Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+            }
         }
 
         public static void Run(Action body)
