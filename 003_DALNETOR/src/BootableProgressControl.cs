@@ -533,7 +533,7 @@ namespace DALNETOR
             // Polling stops first, so no further progress request goes out while the cancel
             // command is pending.
             funfalg = 0;
-            MessageLoadFormWait MLF = new MessageLoadFormWait("<EFB><cmd>10</cmd><compList></compList><proj></proj><JobNo></JobNo><type>7</type></EFB>");
+            MessageLoadFormWait MLF = new MessageLoadFormWait("<EFB><cmd>10</cmd><compList></compList><proj></proj><JobNo></JobNo><type>8</type></EFB>");
             MLF.ShowDialog();
             // A cancel error keeps the user on this page. Only a clean reply navigates away, and
             // an empty reply does nothing.
