@@ -31,6 +31,8 @@ namespace EfbEngineStub
         public const uint ErrCancelled = 0xEEE10008;
         public const uint ErrNoDevice = 0xEEE10009;
         public const uint ErrNoRecoveryEnvironment = 0xEEE1000A;
+        public const uint ErrFtp = 0xEEE10091;
+        public const uint ErrAutoRestoreOff = 0xEEE10092;
 
         /// <summary>Texts that cmd 7 gives for a code.</summary>
         protected static readonly Dictionary<uint, string> ErrorTexts = new Dictionary<uint, string>
@@ -45,6 +47,8 @@ namespace EfbEngineStub
             { ErrCancelled, "The task was cancelled." },
             { ErrNoDevice, "The device was not found." },
             { ErrNoRecoveryEnvironment, "The recovery environment is not built." },
+            { ErrFtp, "The FTP server cannot be reached or did not accept the logon." },
+            { ErrAutoRestoreOff, "Automatic restore at startup is not enabled." },
         };
 
         /// <summary>Running tasks by their progress type (the &lt;type&gt; of cmd 9 and cmd 10).</summary>

@@ -40,6 +40,7 @@ namespace DALNETOR
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.lbl_CloseImage = new System.Windows.Forms.Panel();
+            this.link_FileExclusions = new System.Windows.Forms.LinkLabel();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.panel3.SuspendLayout();
@@ -137,6 +138,19 @@ namespace DALNETOR
             this.btn_Cancle.MouseEnter += new System.EventHandler(this.Btn_Next_MouseEnter);
             this.btn_Cancle.MouseLeave += new System.EventHandler(this.Btn_Next_MouseLeave);
             // 
+            // link_FileExclusions
+            // 
+            this.link_FileExclusions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.link_FileExclusions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.link_FileExclusions.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.link_FileExclusions.Location = new System.Drawing.Point(12, 428);
+            this.link_FileExclusions.Name = "link_FileExclusions";
+            this.link_FileExclusions.Size = new System.Drawing.Size(300, 18);
+            this.link_FileExclusions.TabIndex = 2;
+            this.link_FileExclusions.TabStop = true;
+            this.link_FileExclusions.Visible = false;
+            this.link_FileExclusions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.link_FileExclusions_LinkClicked);
+            // 
             // label2
             // 
             this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
@@ -161,6 +175,7 @@ namespace DALNETOR
             this.panel2.Controls.Add(this.lbl_Setting);
             this.panel2.Controls.Add(this.btn_Cancle);
             this.panel2.Controls.Add(this.btn_OK);
+            this.panel2.Controls.Add(this.link_FileExclusions);
             this.panel2.Controls.Add(this.label5);
             this.panel2.Controls.Add(this.label2);
             this.panel2.Controls.Add(this.panel1);
@@ -232,6 +247,7 @@ namespace DALNETOR
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel lbl_CloseImage;
+        private System.Windows.Forms.LinkLabel link_FileExclusions;
 
     }
 }

@@ -138,6 +138,7 @@ namespace DALNETOR
             this.lbl_Setting.Text = ReadXmlSource.ReadNodeString(1, "Backup_Advanced_Settings");
             this.btn_OK.Text = ReadXmlSource.ReadNodeString(1, "Button_OK");
             this.btn_Cancle.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
+            this.link_FileExclusions.Text = ReadXmlSource.ReadNodeString(1, "Backup_AddFileExclusions_Title");
             //set from title
             this.Text = Main.porjTitle;
             this.Icon = Main.mainUI.Icon;
@@ -186,6 +187,7 @@ namespace DALNETOR
             {
                 this.detail = detail;
                 oldDetail = detail;
+                link_FileExclusions.Visible = true;
 
                 chooseModeControl = new ChooseModeControl(detail);
                 pwdProtectionControl1 = new PwdProtectionControl(detail);
@@ -307,14 +309,18 @@ namespace DALNETOR
         /// </summary>
         private void ConfigSetting()
         {
-            // For product types other than "2", the offsite fields are kept as they are, and for
-            // flag 0 nothing is written to the config file. Only type "2" goes through
-            // UnenableOffsiteSetting, which resets the offsite values.
-            if (Program.registerInfo.ProductType != "2")
+            // For product types other than "2", flags 1 and 3 keep the offsite fields as they are.
+            // Flag 0 saves the global defaults: an enabled FTP copy is checked and saved through
+            // FtpSet, a disabled one is reset by UnenableOffsiteSetting, as are the type "2" jobs.
+            if (Program.registerInfo.ProductType != "2" && flag != 0)
             {
                 SetBackupAdvanced();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
+            }
+            else if (flag == 0 && ((CheckBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["chk_EnableOffsite"]).Checked)
+            {
+                FtpSet();
             }
             else
             {
@@ -324,7 +330,7 @@ namespace DALNETOR
         /// <summary>
         /// offsite copy control Enabled
         /// </summary>
-        private void EnableOffsiteSetting()
+        private bool EnableOffsiteSetting()
         {
              
             if (flag == 0)
@@ -390,11 +396,11 @@ namespace DALNETOR
                 //Job Success  
 
                 txt = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationSuccess"]).Checked ? "1" : "0";
-                ht.Add("ID_EmailNotification_SendBkFail", txt);
+                ht.Add("ID_EmailNotification_SendBkSeccess", txt);
 
                 //Job fail  
                 txt = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationFail"]).Checked ? "1" : "0";
-                ht.Add("ID_EmailNotification_SendBkSeccess", txt);
+                ht.Add("ID_EmailNotification_SendBkFail", txt);
 
                 //SSL connection
                 txt = ((ComboBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["cbo_ConnType"]).SelectedIndex == 1 ? "1" : "0";
@@ -417,7 +423,7 @@ namespace DALNETOR
                     detail = oldDetail;
                     MessageBox.Show(ReadXmlSource.ReadNodeString(1, "AdcancedSetting_Fail_Note"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     
-                    return;
+                    return false;
                 }
             }
             else if (flag == 1 || flag == 3)
@@ -428,6 +434,7 @@ namespace DALNETOR
                 detail.JobComment1 = ((TextBox)this.optionalControl1.Controls["txt_DesContent"]).Text;
 
             }
+            return true;
         }
         /// <summary>
         /// offsite copy control unEnabled
@@ -614,6 +621,11 @@ namespace DALNETOR
                 return;
             }
             #endregion
+            // Flag 0 saves the checked values; a failed write keeps the dialog open.
+            if (flag == 0 && !EnableOffsiteSetting())
+            {
+                return;
+            }
             if (flag == 1 || flag==3)
             {
                 this.SetBackupAdvanced();
@@ -724,9 +736,9 @@ namespace DALNETOR
             //smtp_Password
             detail.EmailPassword1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text.ToString();
             //Job Success
-            detail.SendBkFailed1 = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationSuccess"]).Checked ? "1" : "0";
+            detail.SendBkSucc1 = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationSuccess"]).Checked ? "1" : "0";
             //Job fail
-            detail.SendBkSucc1 = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationFail"]).Checked ? "1" : "0";
+            detail.SendBkFailed1 = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationFail"]).Checked ? "1" : "0";
             //SSL connection
             detail.UseSSL1 = ((ComboBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["cbo_ConnType"]).SelectedIndex == 1 ? "1" : "0";
             //Enable SMTP Setting
@@ -774,6 +786,18 @@ namespace DALNETOR
         private void AdvancedSettings_MouseEnter(object sender, EventArgs e)
         {           
             this.panel1.Focus();
+        }
+
+        /// <summary>
+        /// Adds a pattern to the job's file exclusions (ExChangeFile).
+        /// </summary>
+        private void link_FileExclusions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (detail.ExChangeFile == null)
+            {
+                detail.ExChangeFile = new ArrayList();
+            }
+            new MessageForms.FileExclusionsAdd(detail.ExChangeFile).ShowDialog();
         }
 
         /// <summary>

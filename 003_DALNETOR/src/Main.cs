@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
+using DALNETOR.MessageForms;
 using DALNETOR.UserControlFormNavigation;
+using DALNETOR.UserControlTools;
 
 namespace DALNETOR
 {
@@ -25,6 +27,12 @@ namespace DALNETOR
         private SplitContainer panlControl;
         private Panel panel2;
         private MenuStrip menuStrip1;
+        private ToolStripMenuItem menu_Settings;
+        private ToolStripMenuItem menu_GlobalSettings;
+        private ToolStripMenuItem menu_JobSettings;
+        private ToolStripMenuItem menu_Options;
+        private ToolStripMenuItem menu_Help;
+        private ToolStripMenuItem menu_Update;
 
         public Main()
         {
@@ -41,12 +49,70 @@ namespace DALNETOR
         private void Main_Load(object sender, EventArgs e)
         {
             this.Text = porjTitle;
+            menu_Settings.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_Settings");
+            menu_GlobalSettings.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_GlobalSettings");
+            menu_JobSettings.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_JobSettings");
+            menu_Options.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_Options");
+            menu_Help.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_Help");
+            menu_Update.Text = ReadXmlSource.ReadNodeString(1, "Main_Menu_Update");
             LeftItemExplorerBarServer navigation = new LeftItemExplorerBarServer(panlControl);
             navigation.Dock = DockStyle.Fill;
             panlControl.Panel1.Controls.Add(navigation);
             UserControlOneClick quickControl = new UserControlOneClick(panlControl);
             quickControl.Dock = DockStyle.Fill;
             panlControl.Panel2.Controls.Add(quickControl);
+        }
+
+        /// <summary>The one-click backup job (cmd 4); null, with the engine's error text, when there is none.</summary>
+        private static PorjDetail OneClickJob(out string error)
+        {
+            GetTaskListPorj job = new GetTaskListPorj();
+            job.ProjName = "OneClickBackupSystem";
+            job.JobNo = "";
+            return new GetTaskList().GetPorjDetail(job, "", 0, out error);
+        }
+
+        /// <summary>Global defaults of the offsite copy and email notification (Config.ini [MainSetting]).</summary>
+        private void menu_GlobalSettings_Click(object sender, EventArgs e)
+        {
+            PorjDetail detail = new PorjDetail();
+            new GetTaskList().defValue(detail);
+            new AdvancedSettings(detail, 0).ShowDialog();
+        }
+
+        /// <summary>Email notification and pre/post commands of the one-click backup job, saved with cmd 5.</summary>
+        private void menu_JobSettings_Click(object sender, EventArgs e)
+        {
+            string error;
+            PorjDetail detail = OneClickJob(out error);
+            if (detail != null && new AdvancedSettings(detail, 2).ShowDialog() == DialogResult.OK)
+            {
+                MessageLoadFormWait wait = new MessageLoadFormWait(new CreatePorjceXML().EditPorjXml(detail));
+                wait.ShowDialog();
+                error = ErrorInfoRes.ErrorrInfoCode(wait.StringXml);
+            }
+            if (error != "")
+            {
+                CYMessageBox.Show(error, porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+            }
+        }
+
+        /// <summary>The UI password and restoring the system at every startup.</summary>
+        private void menu_Options_Click(object sender, EventArgs e)
+        {
+            string error;
+            PorjDetail detail = OneClickJob(out error);
+            if (detail == null)
+            {
+                detail = new PorjDetail();
+                new GetTaskList().defValue(detail);
+            }
+            new AdvancedSettings(detail, 4).ShowDialog();
+        }
+
+        private void menu_Update_Click(object sender, EventArgs e)
+        {
+            new UpdateReminder().ShowDialog();
         }
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
@@ -78,6 +144,12 @@ namespace DALNETOR
             this.panlControl = new System.Windows.Forms.SplitContainer();
             this.panel2 = new System.Windows.Forms.Panel();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.menu_Settings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_GlobalSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_JobSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_Options = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_Help = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_Update = new System.Windows.Forms.ToolStripMenuItem();
             this.panlControl.SuspendLayout();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
@@ -107,10 +179,29 @@ namespace DALNETOR
             // menuStrip1
             // 
             this.menuStrip1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menu_Settings, this.menu_Help });
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(914, 24);
             this.menuStrip1.TabIndex = 0;
+            // 
+            // menu_Settings
+            // 
+            this.menu_Settings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menu_GlobalSettings, this.menu_JobSettings, this.menu_Options });
+            this.menu_Settings.Name = "menu_Settings";
+            this.menu_GlobalSettings.Name = "menu_GlobalSettings";
+            this.menu_GlobalSettings.Click += new System.EventHandler(this.menu_GlobalSettings_Click);
+            this.menu_JobSettings.Name = "menu_JobSettings";
+            this.menu_JobSettings.Click += new System.EventHandler(this.menu_JobSettings_Click);
+            this.menu_Options.Name = "menu_Options";
+            this.menu_Options.Click += new System.EventHandler(this.menu_Options_Click);
+            // 
+            // menu_Help
+            // 
+            this.menu_Help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menu_Update });
+            this.menu_Help.Name = "menu_Help";
+            this.menu_Update.Name = "menu_Update";
+            this.menu_Update.Click += new System.EventHandler(this.menu_Update_Click);
             // 
             // Main
             // 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net;
+using System.Net.Mail;
 using System.Windows.Forms;
 using DALNETOR.MessageForms;
 
@@ -276,8 +278,28 @@ namespace DALNETOR.UserControlAdvanced
             }
         }
 
+        /// <summary>
+        /// Sends a test email to the SMTP server named on this page, with its port, SSL and login.
+        /// </summary>
         private void btn_SendEmail_Click(object sender, EventArgs e)
         {
+            try
+            {
+                using (SmtpClient client = new SmtpClient(txt_SMTP.Text, int.Parse(txt_Email_Port.Text)))
+                {
+                    client.EnableSsl = cbo_ConnType.SelectedIndex == 1;
+                    if (chb_SMTP_Setting.Checked)
+                    {
+                        client.Credentials = new NetworkCredential(txt_smtp_UserName.Text, txt_smtp_Password.Text);
+                    }
+                    client.Send(txt_Form.Text, txt_EmailAddress.Text, ReadXmlSource.ReadNodeString(1, "Send_Jobs_Email_Test_Subject"), ReadXmlSource.ReadNodeString(1, "Send_Jobs_Email_Test_Body"));
+                }
+                MessageBox.Show(ReadXmlSource.ReadNodeString(1, "Send_Jobs_Email_Test_Success"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

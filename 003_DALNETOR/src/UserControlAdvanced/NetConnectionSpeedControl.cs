@@ -57,6 +57,7 @@ namespace DALNETOR.UserControlAdvanced
             this.txt_Speed.Text = "0";
             this.txt_Speed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txt_Speed.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_Speed_KeyPress);
+            this.txt_Speed.TextChanged += new System.EventHandler(this.txt_Speed_TextChanged);
             // 
             // NetConnectionSpeedControl
             // 
@@ -114,6 +115,11 @@ namespace DALNETOR.UserControlAdvanced
             {
                 e.Handled = true;
             }
+        }
+
+        private void txt_Speed_TextChanged(object sender, EventArgs e)
+        {
+            detail.DwSpeed = txt_Speed.Text;
         }
     }
 }

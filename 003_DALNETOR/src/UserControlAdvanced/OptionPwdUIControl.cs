@@ -160,6 +160,11 @@ namespace DALNETOR.UserControlAdvanced
                     md5Str = md5Str.Replace("-", "");
                     Program.WritePrivateProfileString("Start", "UIStates", md5Str, Program.m_DMexePath + @"Config\Config.ini");
                 }
+                else
+                {
+                    // No password was set, so the box must not show the UI as protected.
+                    chk_ui_Pwd.Checked = false;
+                }
             }
         }
 

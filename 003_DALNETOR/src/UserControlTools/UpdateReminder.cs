@@ -43,7 +43,7 @@ namespace DALNETOR.UserControlTools
                 this.Text = DALNETOR.Main.porjTitle;
                 this.Icon = DALNETOR.Main.mainUI.Icon;
 
-                lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose.png");
+                lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image/" + "/tsclose.png");
                 // A ProductGuid of "0" takes precedence over ProductID when choosing the banner
                 // image.
                 if (Program.registerInfo.ProductGuid == "0")
