@@ -194,9 +194,13 @@ namespace EfbEngineStub
             return Reply(10, 0, "");
         }
 
+        /// <summary>
+        /// Raises a question after the answer of the poll that met it, as the engine's own work
+        /// raises it between two polls.
+        /// </summary>
         internal void RaiseQuestion(string xml)
         {
-            Raise(xml);
+            marshal.BeginInvoke((MethodInvoker)delegate { Raise(xml); });
         }
 
         void IConnectionPointContainer.EnumConnectionPoints(out IEnumConnectionPoints ppEnum)

@@ -16,8 +16,9 @@ namespace EfbEngineStub
         private const string Manifest = "image.xml";
 
         /// <summary>
-        /// Adds a version holding the folders of the volumes (letter to folder) and returns its
-        /// number. type is the job's ("3" partitions, "4" disk); dataPsw the MD5 of its password or "".
+        /// Adds a version holding the folders of the volumes (letter to folder), less the image
+        /// itself when it lies on one of them, and returns its number. type is the job's ("3"
+        /// partitions, "4" disk); dataPsw the MD5 of its password or "".
         /// </summary>
         public static int AddVersion(string image, string proj, string type, string dataPsw, IDictionary<string, string> volumes)
         {
@@ -48,6 +49,10 @@ namespace EfbEngineStub
                     }
                     foreach (string file in Directory.GetFiles(volume.Value, "*", SearchOption.AllDirectories))
                     {
+                        if (Path.GetFullPath(file) == Path.GetFullPath(image))
+                        {
+                            continue;
+                        }
                         string name = volume.Key + "/" + file.Substring(volume.Value.TrimEnd('/').Length + 1);
                         byte[] data = File.ReadAllBytes(file);
                         using (Stream stream = zip.CreateEntry(number + "/" + name).Open())

@@ -530,7 +530,7 @@ namespace DALNETOR
                     int nonTime = int.Parse(xNode.SelectSingleNode("TimeElapsed").InnerText) / 1000;
                     if (nonTime < 60)
                         nonTime = 1;
-                    else if (nonTime > 60)
+                    else
                         nonTime = nonTime / 60;
 
                     // Below 4% the estimate is too noisy, so "calculating" is shown. From 4 to 7%

@@ -349,7 +349,7 @@ namespace DALNETOR
 				this.detail.PreBKWorkArgument1 = xmlNode3.SelectSingleNode("PreBKWorkArgument").InnerText;
 				this.detail.PostBKCommand1 = xmlNode3.SelectSingleNode("PostBKCommand").InnerText;
 				this.detail.PostBKWorkDirectory1 = xmlNode3.SelectSingleNode("PostBKWorkDirectory").InnerText;
-				this.detail.PreBKWorkArgument1 = xmlNode3.SelectSingleNode("PreBKWorkArgument").InnerText;
+				this.detail.PostBKWorkArgument1 = xmlNode3.SelectSingleNode("PostBKWorkArgument").InnerText;
 				this.detail.PostBKExeSetting1 = xmlNode3.SelectSingleNode("PostBKExeSetting").InnerText;
 			}
 			// Schemes "2" and "3" read only the other and cleanup_plan nodes. Every other scheme

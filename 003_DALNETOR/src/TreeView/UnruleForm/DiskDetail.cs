@@ -27,8 +27,8 @@ namespace TreeView.UnruleForm
 
         private void DiskDetail_Load(object sender, EventArgs e)
         {
-            InitializeControl();
             Load_Control_Source();
+            InitializeControl();
             Load_Control_Image();
           
         }
