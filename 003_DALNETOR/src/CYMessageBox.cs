@@ -51,7 +51,7 @@ namespace DALNETOR
                     SetButton(btn_Second, "Button_Cancel", DialogResult.Cancel);
                     break;
             }
-            this.AcceptButton = btn_First.Visible ? btn_First : btn_Second;
+            this.AcceptButton = buttons != CYButtons.OK ? btn_First : btn_Second;
         }
 
         private static void SetButton(Button button, string key, DialogResult result)
