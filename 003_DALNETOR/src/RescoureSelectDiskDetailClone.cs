@@ -898,7 +898,7 @@ namespace DALNETOR
 			this.link_View.TabIndex = 96;
 			this.link_View.TabStop = true;
 			this.link_View.Text = "View";
-			this.link_View.TextAlign = ContentAlignment.MiddleRight;
+			this.link_View.TextAlign = ContentAlignment.TopLeft;
 			this.link_View.LinkClicked += new LinkLabelLinkClickedEventHandler(this.link_View_LinkClicked);
 			this.link_BackupSettings.Font = new Font("Tahoma", 9f, FontStyle.Bold);
 			this.link_BackupSettings.ForeColor = SystemColors.ControlText;
@@ -909,7 +909,7 @@ namespace DALNETOR
 			this.link_BackupSettings.TabIndex = 95;
 			this.link_BackupSettings.TabStop = true;
 			this.link_BackupSettings.Text = "Advanced Setting";
-			this.link_BackupSettings.TextAlign = ContentAlignment.MiddleCenter;
+			this.link_BackupSettings.TextAlign = ContentAlignment.TopLeft;
 			this.link_BackupSettings.LinkClicked += new LinkLabelLinkClickedEventHandler(this.link_BackupSettings_LinkClicked);
 			this.lbl_BakcupSourceContent.Font = new Font("Tahoma", 9f);
 			this.lbl_BakcupSourceContent.ForeColor = Color.Black;
@@ -944,7 +944,7 @@ namespace DALNETOR
 			this.lklbl_Destination.TabIndex = 6;
 			this.lklbl_Destination.TabStop = true;
 			this.lklbl_Destination.Text = "Change";
-			this.lklbl_Destination.TextAlign = ContentAlignment.MiddleCenter;
+			this.lklbl_Destination.TextAlign = ContentAlignment.TopLeft;
 			this.lklbl_Destination.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lklbl_Destination_LinkClicked);
 			this.lbl_DestinationContent.Cursor = Cursors.Hand;
 			this.lbl_DestinationContent.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
