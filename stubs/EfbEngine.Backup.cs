@@ -10,6 +10,7 @@ using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace EfbEngineStub
@@ -108,7 +109,7 @@ namespace EfbEngineStub
                 }
                 string password = Machine.Text(job, "dataPsw");
                 ImageFile.AddVersion(image, Machine.Text(job, "proj"), Machine.Text(job, "type"),
-                    password == "" ? "" : BitConverter.ToString(MD5.Create().ComputeHash(Encoding.Default.GetBytes(password))).Replace("-", ""), volumes);
+                    password == "" ? "" : BitConverter.ToString(MD5.Create().ComputeHash(Encoding.Default.GetBytes(password))).Replace("-", ""), volumes, Excluded(job));
                 Set(job, "LastBackup", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                 SaveJobs();
                 return 0;
@@ -118,6 +119,27 @@ namespace EfbEngineStub
                 Tasks["1"] = task;
             }
             return Reply(8, 0, "");
+        }
+
+        /// <summary>
+        /// Whether a file (by its machine path) matches one of the job's file exclusions: a name or
+        /// pattern (*.mp3, file?.txt) matches the file name, a path the whole path (C:\Data\old.log),
+        /// a path ending in \ a folder and everything in it (D:\Downloads\, *\Temp\).
+        /// </summary>
+        private static Func<string, bool> Excluded(XmlElement job)
+        {
+            List<Regex> patterns = new List<Regex>();
+            foreach (XmlNode entry in job.SelectNodes("ExChangeFile/File"))
+            {
+                string pattern = entry.InnerText.Trim();
+                bool path = pattern.Contains(@"\");
+                string regex = Regex.Escape(pattern).Replace(@"\*", path ? ".*" : @"[^\\]*").Replace(@"\?", @"[^\\]");
+                if (pattern != "")
+                {
+                    patterns.Add(new Regex(path ? "^" + regex + (pattern.EndsWith(@"\") ? "" : "$") : @"(^|\\)" + regex + "$", RegexOptions.IgnoreCase));
+                }
+            }
+            return delegate(string file) { return patterns.Exists(delegate(Regex pattern) { return pattern.IsMatch(file); }); };
         }
 
         /// <summary>Whether the destination drive is there and the image's folder can be made.</summary>

@@ -18,9 +18,10 @@ namespace EfbEngineStub
         /// <summary>
         /// Adds a version holding the folders of the volumes (letter to folder), less the image
         /// itself when it lies on one of them, and returns its number. type is the job's ("3"
-        /// partitions, "4" disk); dataPsw the MD5 of its password or "".
+        /// partitions, "4" disk); dataPsw the MD5 of its password or ""; excluded (when given) tells
+        /// by its machine path (C:\a\b.txt) which file to leave out.
         /// </summary>
-        public static int AddVersion(string image, string proj, string type, string dataPsw, IDictionary<string, string> volumes)
+        public static int AddVersion(string image, string proj, string type, string dataPsw, IDictionary<string, string> volumes, Func<string, bool> excluded = null)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(image));
             using (ZipArchive zip = ZipFile.Open(image, ZipArchiveMode.Update))
@@ -49,7 +50,7 @@ namespace EfbEngineStub
                     }
                     foreach (string file in Directory.GetFiles(volume.Value, "*", SearchOption.AllDirectories))
                     {
-                        if (Path.GetFullPath(file) == Path.GetFullPath(image))
+                        if (Path.GetFullPath(file) == Path.GetFullPath(image) || (excluded != null && excluded(Machine.MachinePath(file))))
                         {
                             continue;
                         }

@@ -67,6 +67,7 @@ namespace DALNETOR.Tests
                     Ui.Find<RadioButton>(settings, "rdo_High").PerformClick();
                     Ui.Find<CheckBox>(settings, "chk_EnableProtect").Checked = true;
                     Ui.Find<Button>(settings, "btn_SetPwd").PerformClick();
+                    ClickLink(Ui.Find<LinkLabel>(settings, "link_FileExclusions"));
                     Ui.Find<Button>(settings, "btn_OK").PerformClick();
                 });
                 Ui.Answer<AdvancedSetPassword>(dialog =>
@@ -74,6 +75,11 @@ namespace DALNETOR.Tests
                     Ui.Find<TextBox>(dialog, "txt_Password").Text = "secret";
                     Ui.Find<TextBox>(dialog, "txt_Confirm").Text = "secret";
                     Ui.Find<Button>(dialog, "btn_OK").PerformClick();
+                });
+                Ui.Answer<MessageForms.FileExclusionsAdd>(dialog =>
+                {
+                    Ui.Find<TextBox>(dialog, "textBox1").Text = "*.ini";
+                    Ui.Find<Button>(dialog, "Btn_OK").PerformClick();
                 });
                 RescoureSelectDiskDetailClone page = BackupPage(panl);
                 ClickLink(Ui.Find<LinkLabel>(page, "link_BackupSettings"));
@@ -86,11 +92,12 @@ namespace DALNETOR.Tests
                 Assert.Equal("2", job.SelectSingleNode("dwCompressLevel").InnerText);
                 string md5 = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.Default.GetBytes("secret"))).Replace("-", "");
                 Assert.Equal(md5, ImageFile.Describe(Image()).SelectSingleNode("datapwd").InnerText);
-                // The image holds the system volume C, file for file.
+                // The image holds the system volume C, file for file, but for the excluded *.ini.
                 string source = Path.Combine(Ui.Machine, "machine", "C");
                 string copy = Path.Combine(Ui.Machine, "extracted");
-                Assert.Equal(Directory.GetFiles(source, "*", SearchOption.AllDirectories).Length, ImageFile.Extract(Image(), "1", name => true, name => Path.Combine(copy, name)));
-                foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+                string[] kept = Array.FindAll(Directory.GetFiles(source, "*", SearchOption.AllDirectories), file => !file.EndsWith(".ini"));
+                Assert.Equal(kept.Length, ImageFile.Extract(Image(), "1", name => true, name => Path.Combine(copy, name)));
+                foreach (string file in kept)
                 {
                     Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(copy, "C", file.Substring(source.Length + 1))));
                 }

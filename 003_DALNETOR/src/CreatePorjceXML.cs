@@ -86,6 +86,14 @@ namespace DALNETOR
             Add(root, "JobcompList", detail.JobCompList);
             Add(root, "MaxFileSize", detail.MaxFileSize1);
             Add(root, "FileList", detail.FileList1);
+            XmlElement exclusions = Add(root, "ExChangeFile", null);
+            if (detail.ExChangeFile != null)
+            {
+                foreach (object pattern in detail.ExChangeFile)
+                {
+                    Add(exclusions, "File", pattern.ToString());
+                }
+            }
             Ftp(root, detail);
 
             XmlElement email = Add(root, "email", null);

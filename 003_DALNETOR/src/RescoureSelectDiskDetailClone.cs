@@ -292,6 +292,11 @@ namespace DALNETOR
 			this.detail.JobComment1 = textNodeDetail.SelectSingleNode("JobComment").InnerText;
 			this.detail.JobCompList = textNodeDetail.SelectSingleNode("JobcompList").InnerText;
 			this.detail.MaxFileSize1 = textNodeDetail.SelectSingleNode("MaxFileSize").InnerText;
+			this.detail.ExChangeFile = new ArrayList();
+			foreach (XmlNode exclusion in textNodeDetail.SelectNodes("ExChangeFile/File"))
+			{
+				this.detail.ExChangeFile.Add(exclusion.InnerText);
+			}
 			try
 			{
 				this.detail.FileList1 = textNodeDetail.SelectSingleNode("FileList").InnerText;
