@@ -1,12 +1,14 @@
 // Stand-in for the folder browser ActiveX control DCOcxLanravex (CLSID 66043874-8b5a-415b-963e-6360c52b5b12),
 // which cannot be had here: a tree of the drives of the machine in machine.xml (folders under its Root),
 // shown by their own paths ("D:\SolveFen\"). SetTypeEx(4) lists files as well as folders, 8 only
-// folders. Selecting a node raises PathChangedEx; ExpandPathEx opens and selects a path.
+// folders. Selecting a node raises PathChangedEx; ExpandPathEx opens and selects a path. A network
+// share opens once RemoteNeedPwd was answered with its user and password (SetNetUserPassWordEx).
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
+using System.Xml;
 using DCOCXAOLLib;
 
 namespace EfbEngineStub
@@ -17,12 +19,16 @@ namespace EfbEngineStub
         private readonly EventSinks sinks = new EventSinks(typeof(_DDCOcxLanravexEvents).GUID);
         private readonly System.Windows.Forms.TreeView tree = new System.Windows.Forms.TreeView();
         private int type = 8;
+        /// <summary>The shares opened with their user and password, for every browser (as a logon session).</summary>
+        private static readonly System.Collections.Generic.List<XmlElement> connected = new System.Collections.Generic.List<XmlElement>();
+        /// <summary>The share RemoteNeedPwd asks for, while it asks.</summary>
+        private XmlElement pending;
 
         public FolderBrowser()
         {
             tree.Dock = DockStyle.Fill;
             tree.HideSelection = false;
-            tree.BeforeExpand += delegate(object sender, TreeViewCancelEventArgs e) { Fill(e.Node); };
+            tree.BeforeExpand += delegate(object sender, TreeViewCancelEventArgs e) { e.Cancel = !Fill(e.Node); };
             tree.AfterSelect += delegate(object sender, TreeViewEventArgs e) { PathChanged(e.Node); };
             Controls.Add(tree);
         }
@@ -48,7 +54,9 @@ namespace EfbEngineStub
             OnUiThread(delegate
             {
                 tree.Nodes.Clear();
-                foreach (string drive in Directory.GetDirectories(Machine.Root))
+                string[] drives = Directory.GetDirectories(Machine.Root);
+                Array.Sort(drives);
+                foreach (string drive in drives)
                 {
                     Add(tree.Nodes, Machine.MachinePath(drive), drive);
                 }
@@ -65,23 +73,28 @@ namespace EfbEngineStub
             }
             OnUiThread(delegate
             {
+                string target = Path.GetFullPath(local).TrimEnd('/') + "/";
                 TreeNodeCollection nodes = tree.Nodes;
                 TreeNode found = null;
-                foreach (string part in szPath.TrimEnd('\\').Split('\\'))
+                while (true)
                 {
-                    found = null;
+                    TreeNode next = null;
                     foreach (TreeNode node in nodes)
                     {
-                        if (node.Text.TrimEnd('\\').Equals(part, StringComparison.OrdinalIgnoreCase))
+                        if (target.StartsWith(Path.GetFullPath((string)node.Tag).TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase))
                         {
-                            found = node;
+                            next = node;
                         }
                     }
-                    if (found == null)
+                    if (next == null)
                     {
                         break;
                     }
-                    Fill(found);
+                    found = next;
+                    if (!Fill(found))
+                    {
+                        break;
+                    }
                     found.Expand();
                     nodes = found.Nodes;
                 }
@@ -93,13 +106,21 @@ namespace EfbEngineStub
             return 0;
         }
 
+        /// <summary>Opens the share RemoteNeedPwd asks for; 1326 (logon failure) for a wrong user or password.</summary>
         public int SetNetUserPassWordEx(string strUserName, string strPassWord)
         {
+            if (pending == null || Machine.Text(pending, "User") != strUserName || Machine.Text(pending, "Password") != strPassWord)
+            {
+                return 1326;
+            }
+            connected.Add(pending);
             return 0;
         }
 
+        /// <summary>The user declined: the share stays closed.</summary>
         public int CancelEnterPwdEx()
         {
+            pending = null;
             return 0;
         }
 
@@ -125,13 +146,30 @@ namespace EfbEngineStub
             }
         }
 
-        /// <summary>Puts the folder's entries under its node the first time it is opened.</summary>
-        private void Fill(TreeNode node)
+        /// <summary>
+        /// Puts the folder's entries under its node the first time it is opened; false when it lies on
+        /// a share that was not opened.
+        /// </summary>
+        private bool Fill(TreeNode node)
         {
             string local = (string)node.Tag;
             if (node.Nodes.Count != 1 || node.Nodes[0].Tag != null || !Directory.Exists(local))
             {
-                return;
+                return true;
+            }
+            XmlElement share = Machine.Share(Machine.MachinePath(local));
+            if (share != null && !connected.Contains(share))
+            {
+                pending = share;
+                foreach (object sink in sinks.Current())
+                {
+                    ((_DDCOcxLanravexEvents)sink).RemoteNeedPwd(Machine.Text(share, "Path"));
+                }
+                pending = null;
+                if (!connected.Contains(share))
+                {
+                    return false;
+                }
             }
             node.Nodes.Clear();
             foreach (string folder in Directory.GetDirectories(local))
@@ -145,6 +183,7 @@ namespace EfbEngineStub
                     Add(node.Nodes, Path.GetFileName(file), file);
                 }
             }
+            return true;
         }
 
         private void PathChanged(TreeNode node)

@@ -1,6 +1,7 @@
 // Part of the stand-ins for the backup engine and the folder browser (see README): the machine they
 // answer for, read from machine.xml (the file named by the EFB_MACHINE variable, else the one beside
-// the program). Each volume, USB device and disc writer of that machine is a folder under its Root.
+// the program). Each volume, USB device, disc writer and network share of that machine is a folder
+// under its Root.
 using System;
 using System.IO;
 using System.Xml;
@@ -28,7 +29,7 @@ namespace EfbEngineStub
                     doc.Load(file);
                     folder = Path.GetDirectoryName(Path.GetFullPath(file));
                     root = Path.Combine(folder, Text(doc.DocumentElement, "Root"));
-                    foreach (XmlNode letter in doc.SelectNodes("//Volume/Letter | //item/letter | //disc/letter"))
+                    foreach (XmlNode letter in doc.SelectNodes("//Volume/Letter | //item/letter | //disc/letter | //Share/Folder"))
                     {
                         Directory.CreateDirectory(Path.Combine(root, letter.InnerText.Trim()));
                     }
@@ -56,12 +57,32 @@ namespace EfbEngineStub
             return found == null ? "" : found.InnerText.Trim();
         }
 
+        /// <summary>The network share (Share in machine.xml) that holds the path "\\Server\Name\...", or null.</summary>
+        public static XmlElement Share(string path)
+        {
+            path = path.Trim();
+            foreach (XmlElement share in Data.SelectNodes("Share"))
+            {
+                string name = Text(share, "Path");
+                if (path.StartsWith(name, StringComparison.OrdinalIgnoreCase) && (path.Length == name.Length || path[name.Length] == '\\'))
+                {
+                    return share;
+                }
+            }
+            return null;
+        }
+
         /// <summary>
-        /// Maps a path of the machine ("D:\SolveFen\a.tbr") to its folder here; any other path only
-        /// gets its separators turned.
+        /// Maps a path of the machine ("D:\SolveFen\a.tbr", "\\NAS\Backup\a.tbr") to its folder here;
+        /// any other path only gets its separators turned.
         /// </summary>
         public static string MapPath(string path)
         {
+            XmlElement share = Share(path);
+            if (share != null)
+            {
+                return Path.Combine(Root, Text(share, "Folder")) + path.Trim().Substring(Text(share, "Path").Length).Replace('\\', '/');
+            }
             path = path.Trim().Replace('\\', '/');
             if (path.Length >= 2 && path[1] == ':' && char.IsLetter(path[0]))
             {
@@ -70,7 +91,7 @@ namespace EfbEngineStub
             return path;
         }
 
-        /// <summary>The machine's own path of a folder or file under Root: "D:\SolveFen\a.tbr".</summary>
+        /// <summary>The machine's own path of a folder or file under Root: "D:\SolveFen\a.tbr" (or on a share).</summary>
         public static string MachinePath(string local)
         {
             string full = Path.GetFullPath(local);
@@ -81,6 +102,11 @@ namespace EfbEngineStub
             }
             string rest = full.Substring(top.Length);
             int slash = rest.IndexOf('/');
+            XmlNode share = Data.SelectSingleNode("Share[Folder='" + (slash < 0 ? rest : rest.Substring(0, slash)) + "']");
+            if (share != null)
+            {
+                return Text(share, "Path") + (slash < 0 ? "" : "\\" + rest.Substring(slash + 1).Replace('/', '\\'));
+            }
             return slash < 0 ? rest + ":\\" : rest.Substring(0, slash) + ":\\" + rest.Substring(slash + 1).Replace('/', '\\');
         }
 
