@@ -4,6 +4,7 @@
 // and OpFuncIm (error texts and the answers to the engine's questions). A command n is handled by the
 // method Cmd<n>(XmlElement request) of this partial class; the files EfbEngine.*.cs add them by area.
 // Jobs, tasks and questions are shared by all instances; events go to the sinks of the instance asked.
+// It is a Control: hosted visibly it shows what it draws there (the image browser of cmd 12).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,7 +20,7 @@ using EFBCOMLib;
 namespace EfbEngineStub
 {
     [Guid("a05e1b81-e655-4eda-b9f1-c7da63860086"), ClassInterface(ClassInterfaceType.None)]
-    public partial class EfbEngine : IEfbCommands, IConnectionPointContainer
+    public partial class EfbEngine : Control, IEfbCommands, IConnectionPointContainer
     {
         public const uint ErrUnsupported = 0xEEE10001;
         public const uint ErrRequest = 0xEEE10002;
@@ -33,6 +34,7 @@ namespace EfbEngineStub
         public const uint ErrNoRecoveryEnvironment = 0xEEE1000A;
         public const uint ErrFtp = 0xEEE10091;
         public const uint ErrAutoRestoreOff = 0xEEE10092;
+        public const uint ErrEmptySelection = 0xEEE1011A;
 
         /// <summary>Texts that cmd 7 gives for a code.</summary>
         protected static readonly Dictionary<uint, string> ErrorTexts = new Dictionary<uint, string>
@@ -49,6 +51,7 @@ namespace EfbEngineStub
             { ErrNoRecoveryEnvironment, "The recovery environment is not built." },
             { ErrFtp, "The FTP server cannot be reached or did not accept the logon." },
             { ErrAutoRestoreOff, "Automatic restore at startup is not enabled." },
+            { ErrEmptySelection, "No files or folders are selected." },
         };
 
         /// <summary>Running tasks by their progress type (the &lt;type&gt; of cmd 9 and cmd 10).</summary>
@@ -84,6 +87,10 @@ namespace EfbEngineStub
                     text = "Unknown error " + code + ".";
                 }
                 return "<EFB><cmd>7</cmd><dwErr>0</dwErr><ErrMsg>" + SecurityElement.Escape(text) + "</ErrMsg></EFB>";
+            }
+            if (cmd == "6")
+            {
+                return Run(6, request);
             }
             lock (Tasks)
             {

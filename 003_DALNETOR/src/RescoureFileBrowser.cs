@@ -275,10 +275,10 @@ namespace DALNETOR
                 // error, and the page stays open.
                 if (rootNode.SelectSingleNode("dwErr ").InnerText != ((uint)0).ToString())
                 {
-                    // Int32 in base 16 gives lowercase digits, so the last three are compared with
-                    // "11a". For example, dwErr 282 is 0x11a and shows the empty-selection note
-                    // instead of the generic error text.
-                    string s = Convert.ToString(Convert.ToInt32(rootNode.SelectSingleNode("dwErr ").InnerText), 16);          //错误编号的后三位  EEE10011  10A      
+                    // Int64 in base 16 gives lowercase digits, so the last three are compared with
+                    // "11a". For example, dwErr 4008775962 is 0xeee1011a and shows the
+                    // empty-selection note instead of the generic error text.
+                    string s = Convert.ToString(Convert.ToInt64(rootNode.SelectSingleNode("dwErr ").InnerText), 16);          //错误编号的后三位  EEE10011  10A      
                     string errCode = s.Substring(s.Length - 3);
                     if (errCode == "11a")
                     {
