@@ -80,6 +80,34 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
+        public void CancellingTheRestoreLeavesTheFileAndGivesTheMenuBack()
+        {
+            Ui.Run(() =>
+            {
+                SplitContainer panl = MainWindow();
+                Ui.Answer<CYMessageBox>(box => box.AcceptButton.PerformClick());
+                string backedUp = BackUpThenChange(panl);
+                // A restore long enough to be polled before its end.
+                Machine.Data.SelectSingleNode("TaskSeconds").InnerText = "8";
+                Ui.Find<Button>(DiskPage(panl), "Btn_Next").PerformClick();
+                Control progress = panl.Panel2.Controls[0];
+                Assert.True(Ui.WaitFor(() => Ui.Find<Label>(progress, "lbl_Por").Text.Contains(":\\")));
+                Machine.Data.SelectSingleNode("TaskSeconds").InnerText = "2";
+                // Cancel goes out once no progress answer is awaited.
+                Assert.True(Ui.WaitFor(() =>
+                {
+                    Ui.Find<Button>(progress, "btn_cancel").PerformClick();
+                    return panl.Panel2.Controls[0] != progress;
+                }));
+
+                Assert.True(Main.mainUI.MainMenuStrip.Enabled);
+                Ui.WaitFor(() => false, 3);
+                Assert.Equal("changed", File.ReadAllText(WinIni));
+                File.WriteAllText(WinIni, backedUp);
+            });
+        }
+
+        [Fact]
         public void WithTheOriginalDiskGoneTheRestoreAsksForAnotherBackupAndStartsNothing()
         {
             Ui.Run(() =>

@@ -785,6 +785,7 @@ namespace DALNETOR
                         {
                             if (pageIndex != 2)//非TAG页面，修改状态
                             {
+                                panlControl.Parent.Controls["panel2"].Controls["menuStrip1"].Enabled = true;
                                 nav.OpenQuickStart();
                                 nav.EnableControl();//主站菜单可用
                                 nav = null;
