@@ -1,7 +1,7 @@
 // Stand-in for the backup engine EFBCOM (CLSID a05e1b81-e655-4eda-b9f1-c7da63860086), a device-level
 // service that cannot be had here. It computes its answers from the requests and the machine described
 // in machine.xml (see Machine.cs). Requests come through Dispatch, OpFunc (answer raised as EfbComEvent)
-// and OpFuncIm (error texts and the answers to the engine's questions). A command n is handled by the
+// and OpFuncIm (error texts, cmd 6 and the answers to the engine's questions). A command n is handled by the
 // method Cmd<n>(XmlElement request) of this partial class; the files EfbEngine.*.cs add them by area.
 // Jobs, tasks and questions are shared by all instances; events go to the sinks of the instance asked.
 // It is a Control: hosted visibly it shows what it draws there (the image browser of cmd 12).
