@@ -81,12 +81,34 @@ namespace EfbEngineStub
             XmlElement share = Share(path);
             if (share != null)
             {
-                return Path.Combine(Root, Text(share, "Folder")) + path.Trim().Substring(Text(share, "Path").Length).Replace('\\', '/');
+                return Under(Text(share, "Folder") + path.Trim().Substring(Text(share, "Path").Length).Replace('\\', '/'));
             }
             path = path.Trim().Replace('\\', '/');
             if (path.Length >= 2 && path[1] == ':' && char.IsLetter(path[0]))
             {
-                return Path.Combine(Root, char.ToUpperInvariant(path[0]) + path.Substring(2));
+                return Under(char.ToUpperInvariant(path[0]) + path.Substring(2));
+            }
+            return path;
+        }
+
+        /// <summary>The folder or file under Root, each part matched without regard to case as on Windows.</summary>
+        private static string Under(string rest)
+        {
+            string path = Root;
+            foreach (string part in rest.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string next = Path.Combine(path, part);
+                if (!File.Exists(next) && !Directory.Exists(next) && Directory.Exists(path))
+                {
+                    foreach (string entry in Directory.GetFileSystemEntries(path))
+                    {
+                        if (string.Equals(Path.GetFileName(entry), part, StringComparison.OrdinalIgnoreCase))
+                        {
+                            next = entry;
+                        }
+                    }
+                }
+                path = next;
             }
             return path;
         }
