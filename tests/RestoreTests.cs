@@ -10,7 +10,7 @@ namespace DALNETOR.Tests
 {
     public class RestoreTests
     {
-        private static readonly string WinIni = Path.Combine(Ui.Machine, "machine", "C", "Windows", "win.ini");
+        private static readonly string Readme = Path.Combine(Ui.Machine, "machine", "C", "Users", "Public", "Documents", "readme.txt");
 
         private static SplitContainer MainWindow()
         {
@@ -32,15 +32,15 @@ namespace DALNETOR.Tests
             return panl.Panel2.Controls[0];
         }
 
-        /// <summary>A one-click backup through the Backup page; then win.ini changes. Gives its backed-up text.</summary>
+        /// <summary>A one-click backup through the Backup page; then readme.txt changes. Gives its backed-up text.</summary>
         private static string BackUpThenChange(SplitContainer panl)
         {
-            string backedUp = File.ReadAllText(WinIni);
+            string backedUp = File.ReadAllText(Readme);
             Ui.Find<Button>(Navigate(panl, "lbl_Backup"), "btn_Proceed").PerformClick();
             Control progress = panl.Panel2.Controls[0];
             Assert.True(Ui.WaitFor(() => Ui.Find<Button>(progress, "btn_Finish").Visible));
             Ui.Find<Button>(progress, "btn_Finish").PerformClick();
-            File.WriteAllText(WinIni, "changed");
+            File.WriteAllText(Readme, "changed");
             return backedUp;
         }
 
@@ -72,7 +72,7 @@ namespace DALNETOR.Tests
                 RescoureProgressControl progress = (RescoureProgressControl)panl.Panel2.Controls[0];
                 Assert.True(Ui.WaitFor(() => Ui.Find<Button>(progress, "btn_Finish").Visible));
 
-                Assert.Equal(backedUp, File.ReadAllText(WinIni));
+                Assert.Equal(backedUp, File.ReadAllText(Readme));
                 Assert.Equal(string.Format(ReadXmlSource.ReadNodeString(1, "Restore_RescoureProgressControl_FinishedContext"), "OneClickBackupSystem"),
                     Ui.Find<Label>(progress, "lbl_Por").Text);
                 Ui.Find<Button>(progress, "btn_Finish").PerformClick();
@@ -102,8 +102,8 @@ namespace DALNETOR.Tests
 
                 Assert.True(Main.mainUI.MainMenuStrip.Enabled);
                 Ui.WaitFor(() => false, 3);
-                Assert.Equal("changed", File.ReadAllText(WinIni));
-                File.WriteAllText(WinIni, backedUp);
+                Assert.Equal("changed", File.ReadAllText(Readme));
+                File.WriteAllText(Readme, backedUp);
             });
         }
 
@@ -129,12 +129,12 @@ namespace DALNETOR.Tests
                     Assert.Equal(ReadXmlSource.ReadNodeString(1, "Restroe_From_SelectDisk"), shown);
                     Ui.Find<Button>(page, "Btn_Next").PerformClick();
                     Assert.IsType<RescoureDisk>(panl.Panel2.Controls[0]);
-                    Assert.Equal("changed", File.ReadAllText(WinIni));
+                    Assert.Equal("changed", File.ReadAllText(Readme));
                 }
                 finally
                 {
                     Machine.Data.AppendChild(disk);
-                    File.WriteAllText(WinIni, backedUp);
+                    File.WriteAllText(Readme, backedUp);
                 }
             });
         }
