@@ -15,18 +15,6 @@ namespace DALNETOR.Tests
     {
         private const string SavedJob = "<EFB><cmd>4</cmd><server></server><compList></compList><proj>OneClickBackupSystem</proj><JobNo></JobNo><Path>1</Path><Filter>1</Filter></EFB>";
 
-        /// <summary>The main window's split container (started through the splash when there is none).</summary>
-        private static SplitContainer MainWindow()
-        {
-            if (Main.mainUI == null)
-            {
-                Program.WriteConfigIni("Start", "UIStates", "");
-                new LoadMain().Show();
-                Assert.True(Ui.WaitFor(() => Main.mainUI != null && Main.mainUI.Visible));
-            }
-            Main.mainUI.Show();
-            return Ui.Find<SplitContainer>(Main.mainUI, "panlControl");
-        }
 
         /// <summary>The user clicks the Backup item of the left navigation; the page it shows.</summary>
         private static RescoureSelectDiskDetailClone BackupPage(SplitContainer panl)
@@ -58,7 +46,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 // A saved one-click job is replaced when the user goes on.
                 Ui.Answer<CYMessageBox>(box => box.AcceptButton.PerformClick());
                 Ui.Answer<AdvancedSettings>(settings =>
@@ -114,7 +102,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 // A file where the image's folder goes: the engine asks, the user frees it and goes on.
                 string folder = Path.GetDirectoryName(Image());
                 if (Directory.Exists(folder))
@@ -149,7 +137,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 RescoureSelectDiskDetailClone saved = new RescoureSelectDiskDetailClone();
                 saved.defValue();
                 saved.detail.Proj = "OneClickBackupSystem";
@@ -185,7 +173,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                MainWindow();
+                Ui.MainWindow();
                 SelectPartition view = new SelectPartition("<EFB><cmd>34</cmd><dwErr>0</dwErr><Disk><ID>0</ID><TotalSize>60G</TotalSize><IsSystem>254</IsSystem><IsDyn>1</IsDyn><IsActive>1</IsActive>"
                     + "<Volume><IsSystem>1</IsSystem><TotalSize>60G</TotalSize><DataSize>1.50G</DataSize><Letter>C</Letter><FsType>NTFS</FsType></Volume></Disk></EFB>", "0", 1);
                 view.Show();

@@ -12,17 +12,6 @@ namespace DALNETOR.Tests
     {
         private static readonly string Readme = Path.Combine(Ui.Machine, "machine", "C", "Users", "Public", "Documents", "readme.txt");
 
-        private static SplitContainer MainWindow()
-        {
-            if (Main.mainUI == null)
-            {
-                Program.WriteConfigIni("Start", "UIStates", "");
-                new LoadMain().Show();
-                Assert.True(Ui.WaitFor(() => Main.mainUI != null && Main.mainUI.Visible));
-            }
-            Main.mainUI.Show();
-            return Ui.Find<SplitContainer>(Main.mainUI, "panlControl");
-        }
 
         /// <summary>The user clicks an item of the left navigation.</summary>
         private static Control Navigate(SplitContainer panl, string item)
@@ -62,7 +51,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 Ui.Answer<CYMessageBox>(box => box.AcceptButton.PerformClick());
                 string backedUp = BackUpThenChange(panl);
 
@@ -84,7 +73,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 Ui.Answer<CYMessageBox>(box => box.AcceptButton.PerformClick());
                 string backedUp = BackUpThenChange(panl);
                 // A restore long enough to be polled before its end.
@@ -112,7 +101,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 string shown = null;
                 Ui.Answer<CYMessageBox>(box =>
                 {

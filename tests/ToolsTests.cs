@@ -12,17 +12,6 @@ namespace DALNETOR.Tests
 {
     public class ToolsTests
     {
-        private static SplitContainer MainWindow()
-        {
-            if (Main.mainUI == null)
-            {
-                Program.WriteConfigIni("Start", "UIStates", "");
-                new LoadMain().Show();
-                Assert.True(Ui.WaitFor(() => Main.mainUI != null && Main.mainUI.Visible));
-            }
-            Main.mainUI.Show();
-            return Ui.Find<SplitContainer>(Main.mainUI, "panlControl");
-        }
 
         /// <summary>The user clicks Tools in the left navigation, then the tile's button.</summary>
         private static Control Tile(SplitContainer panl, string button)
@@ -59,7 +48,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 string drives = Path.Combine(Ui.Machine, "machine");
                 byte[] winIni = File.ReadAllBytes(Path.Combine(drives, "C", "Windows", "win.ini"));
                 byte[] notes = File.ReadAllBytes(Path.Combine(drives, "D", "Data", "notes.txt"));
@@ -89,7 +78,7 @@ namespace DALNETOR.Tests
         {
             Ui.Run(() =>
             {
-                SplitContainer panl = MainWindow();
+                SplitContainer panl = Ui.MainWindow();
                 string shown = null;
                 Ui.Answer<Form>(form =>
                 {
@@ -115,7 +104,7 @@ namespace DALNETOR.Tests
             {
                 string line = "log viewer test " + Guid.NewGuid();
                 Program.WriteLog(3, line);
-                ViewLog page = (ViewLog)Tile(MainWindow(), "Btn_log");
+                ViewLog page = (ViewLog)Tile(Ui.MainWindow(), "Btn_log");
                 Assert.Contains(",NOTICE   " + line, Ui.Find<RichTextBox>(page, "txt_Log").Text);
             });
         }

@@ -111,6 +111,19 @@ namespace DALNETOR.Tests
             timer.Start();
         }
 
+        /// <summary>The main window's split container; starts the program through its splash the first time.</summary>
+        public static SplitContainer MainWindow()
+        {
+            if (DALNETOR.Main.mainUI == null)
+            {
+                Program.WriteConfigIni("Start", "UIStates", "");
+                new LoadMain().Show();
+                WaitFor(() => DALNETOR.Main.mainUI != null && DALNETOR.Main.mainUI.Visible);
+            }
+            DALNETOR.Main.mainUI.Show();
+            return Find<SplitContainer>(DALNETOR.Main.mainUI, "panlControl");
+        }
+
         /// <summary>The control of that name on the window.</summary>
         public static TControl Find<TControl>(Control parent, string name) where TControl : Control
         {
