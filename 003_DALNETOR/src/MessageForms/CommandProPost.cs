@@ -6,13 +6,12 @@ namespace DALNETOR.MessageForms
     /// <summary>
     /// Edits the command run before (which 0) or after (which 1) a backup: the program, its
     /// working directory, its arguments and whether the backup waits for it ("1"). OK writes them
-    /// into detail.
+    /// into detail. The product type its caller passes changes nothing here.
     /// </summary>
     public class CommandProPost : Form
     {
         private PorjDetail detail;
         private int which;
-        private int productType;
         private Label lbl_Command;
         private Label lbl_WorkDirectory;
         private Label lbl_Argument;
@@ -28,7 +27,6 @@ namespace DALNETOR.MessageForms
             InitializeComponent();
             this.detail = detail;
             this.which = which;
-            this.productType = productType;
         }
 
         private void CommandProPost_Load(object sender, EventArgs e)
