@@ -16,12 +16,17 @@ namespace DALNETOR.Tests
         private const string SavedJob = "<EFB><cmd>4</cmd><server></server><compList></compList><proj>OneClickBackupSystem</proj><JobNo></JobNo><Path>1</Path><Filter>1</Filter></EFB>";
 
 
-        /// <summary>The user clicks the Backup item of the left navigation; the page it shows.</summary>
+        /// <summary>The user clicks that item of the left navigation; the page it shows.</summary>
+        private static Control Navigate(SplitContainer panl, string item)
+        {
+            LinkLabel link = Ui.Find<LinkLabel>(Ui.Find<Control>(panl, "LeftItemExplorerBarServer"), item);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+            return panl.Panel2.Controls[0];
+        }
+
         private static RescoureSelectDiskDetailClone BackupPage(SplitContainer panl)
         {
-            LinkLabel item = Ui.Find<LinkLabel>(Ui.Find<Control>(panl, "LeftItemExplorerBarServer"), "lbl_Backup");
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
-            return (RescoureSelectDiskDetailClone)panl.Panel2.Controls[0];
+            return (RescoureSelectDiskDetailClone)Navigate(panl, "lbl_Backup");
         }
 
         private static void ClickLink(LinkLabel link)
@@ -92,7 +97,9 @@ namespace DALNETOR.Tests
 
                 Ui.Find<Button>(progress, "btn_Finish").PerformClick();
                 Assert.True(Ui.WaitFor(() => !(panl.Panel2.Controls[0] is CloneProgressControl)));
-                page = BackupPage(panl);
+                // Home, then its one-click backup tile: the backup page, now with the last backup.
+                Ui.Find<Button>(Navigate(panl, "lbl_Home"), "Btn_Backup").PerformClick();
+                page = (RescoureSelectDiskDetailClone)panl.Panel2.Controls[0];
                 Assert.EndsWith("(" + job.SelectSingleNode("LastBackup").InnerText + ")", Ui.Find<Label>(page, "lbl_LastBakcup").Text);
             });
         }

@@ -54,6 +54,7 @@ namespace DALNETOR.UserControlFormNavigation
 
         private void Backup_Click(object sender, EventArgs e)
         {
+            LeftItemExplorerBarServer.IsClickBackup = 1;
             ShowPage(new RescoureSelectDiskDetailClone(panlControl));
         }
 
