@@ -221,6 +221,9 @@ namespace DALNETOR.Tests
                     Ui.Find<Button>(dialog, "btn_OK").PerformClick();
                 });
                 Start();
+                // A fresh install has no Config folder until the program's start makes Config.ini.
+                Directory.Delete(Program.m_DMexePath + "Config", true);
+                typeof(Program).GetMethod("CreateConfigFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 Open("menu_Options");
                 Main.mainUI.Hide();
                 Assert.Equal(2, set);

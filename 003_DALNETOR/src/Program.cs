@@ -386,6 +386,11 @@ namespace DALNETOR
 
         private static void CreateConfigFile()
         {
+            if (!File.Exists(Program.m_DMexePath + "Config\\Config.ini"))
+            {
+                Directory.CreateDirectory(Program.m_DMexePath + "Config");
+                File.Create(Program.m_DMexePath + "Config\\Config.ini").Dispose();
+            }
         }
 
         public static void DeleteFileBySize()
