@@ -113,13 +113,21 @@ namespace EfbEngineStub
             return Reply(3, 0, "");
         }
 
-        /// <summary>The job with BkInterval, the whole days since its last backup.</summary>
+        /// <summary>The job with BkInterval, the whole days since its last backup; its unset numeric email fields are 0.</summary>
         protected string Cmd4(XmlElement request)
         {
             XmlElement job = FindJob(Machine.Text(request, "proj"), Machine.Text(request, "JobNo"));
             if (job == null)
             {
                 return Reply(4, ErrNoJob, "");
+            }
+            job = (XmlElement)job.CloneNode(true);
+            foreach (XmlNode field in job.SelectNodes("email/EmailPort | email/SendBkSucc | email/SendBkFailed | email/UseSSL | email/Auth"))
+            {
+                if (field.InnerText == "")
+                {
+                    field.InnerText = "0";
+                }
             }
             DateTime last;
             int days = DateTime.TryParse(Machine.Text(job, "LastBackup"), CultureInfo.InvariantCulture, DateTimeStyles.None, out last) ? (int)(DateTime.Now - last).TotalDays : 0;

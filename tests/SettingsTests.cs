@@ -245,15 +245,19 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
-        public void PreBackupCommandSetThroughCommandProPostReachesTheJob()
+        public void JobSettingsKeepTheExclusionsAndANewJobsNotificationOffAndAddThePreBackupCommand()
         {
             Ui.Run(() =>
             {
-                PorjDetail job = new PorjDetail();
-                new GetTaskList().defValue(job);
-                job.Proj = "OneClickBackupSystem";
                 Start();
-                bool created = LoadMain.efbComOcx.Dispatch(1, new CreatePorjceXML().createXml(job)).Contains("<dwErr>0</dwErr>");
+                // A job as the one-click page makes it, with a file exclusion.
+                RescoureSelectDiskDetailClone page = new RescoureSelectDiskDetailClone();
+                page.defValue();
+                page.detail.Proj = "OneClickBackupSystem";
+                page.detail.DestPath = "E:\\SolveFen\\";
+                page.detail.ExChangeFile = new System.Collections.ArrayList { "*.tmp" };
+                LoadMain.efbComOcx.Dispatch(3, "<EFB><cmd>3</cmd><proj>OneClickBackupSystem</proj><JobNo></JobNo></EFB>");
+                LoadMain.efbComOcx.Dispatch(1, new CreatePorjceXML().createXml(page.detail));
                 Ui.Answer<CommandProPost>(form =>
                 {
                     Ui.Find<TextBox>(form, "txt_Command").Text = "C:\\Scripts\\stop-db.cmd";
@@ -264,8 +268,10 @@ namespace DALNETOR.Tests
                 });
                 Ui.Answer<AdvancedSettings>(dialog =>
                 {
-                    Ui.Find<CheckBox>(dialog, "chb_OperationSuccess").Checked = true;
-                    Ui.Find<CheckBox>(dialog, "chb_OperationFail").Checked = false;
+                    Assert.False(Ui.Find<CheckBox>(dialog, "chb_OperationSuccess").Checked);
+                    Assert.False(Ui.Find<CheckBox>(dialog, "chb_OperationFail").Checked);
+                    Assert.Equal(0, Ui.Find<ComboBox>(dialog, "cbo_ConnType").SelectedIndex);
+                    Assert.Equal("25", Ui.Find<TextBox>(dialog, "txt_Email_Port").Text);
                     Ui.Find<Button>(dialog, "btn_Edit_Before").PerformClick();
                     Assert.Equal("C:\\Scripts\\stop-db.cmd", Ui.Find<TextBox>(dialog, "txt_Before").Text);
                     Ui.Find<Button>(dialog, "btn_OK").PerformClick();
@@ -280,12 +286,10 @@ namespace DALNETOR.Tests
                 Assert.Equal("C:\\Scripts", saved.SelectSingleNode("runscript/PreBKWorkDirectory").InnerText);
                 Assert.Equal("/quiet", saved.SelectSingleNode("runscript/PreBKWorkArgument").InnerText);
                 Assert.Equal("1", saved.SelectSingleNode("runscript/PreBKExeSetting").InnerText);
-                Assert.Equal("1", saved.SelectSingleNode("email/SendBkSucc").InnerText);
+                Assert.Equal("*.tmp", saved.SelectSingleNode("ExChangeFile/File").InnerText);
+                Assert.Equal("0", saved.SelectSingleNode("email/SendBkSucc").InnerText);
                 Assert.Equal("0", saved.SelectSingleNode("email/SendBkFailed").InnerText);
-                if (created)
-                {
-                    LoadMain.efbComOcx.Dispatch(3, "<EFB><cmd>3</cmd><proj>OneClickBackupSystem</proj><JobNo></JobNo></EFB>");
-                }
+                Assert.Equal("0", saved.SelectSingleNode("email/UseSSL").InnerText);
             });
         }
 

@@ -125,6 +125,11 @@ namespace DALNETOR
                 detail.JobComment1 = node.SelectSingleNode("JobComment").InnerText;
                 detail.JobCompList = node.SelectSingleNode("JobcompList").InnerText;
                 detail.MaxFileSize1 = node.SelectSingleNode("MaxFileSize").InnerText;
+                detail.ExChangeFile = new System.Collections.ArrayList();
+                foreach (XmlNode exclusion in node.SelectNodes("ExChangeFile/File"))
+                {
+                    detail.ExChangeFile.Add(exclusion.InnerText);
+                }
                 // FileList is optional; when absent the default empty string from defValue is
                 // kept.
                 try
