@@ -297,11 +297,7 @@ namespace DALNETOR
         {
             bool ret = false;
 
-            if (!File.Exists(Program.m_DMexePath + "Config\\Config.ini"))//判断文件是否存在
-            {
-                Directory.CreateDirectory(Program.m_DMexePath + "Config");
-                File.Create(Program.m_DMexePath + "Config\\Config.ini").Dispose();
-            }
+            CreateConfigFile();
             if (section.Trim().Length < 0 || key.Trim().Length < 0 || value.Trim().Length < 0)
             {
                 ret = false;
