@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -30,6 +31,42 @@ namespace DALNETOR.Tests
                 Assert.False(splash.Visible);
                 Main.mainUI.Hide();
             });
+        }
+
+        [Fact]
+        public void PeToolStartReachesTheMainWindow()
+        {
+            Ui.Run(() =>
+            {
+                Program.WriteConfigIni("Start", "UIStates", "");
+                Main before = Main.mainUI;
+                string type = Program.registerInfo.ProductType;
+                Program.registerInfo.ProductType = "2";
+                try
+                {
+                    new LoadMain().Show();
+                    Assert.True(Ui.WaitFor(() => Main.mainUI != before && Main.mainUI.Visible, 20));
+                }
+                finally
+                {
+                    Program.registerInfo.ProductType = type;
+                }
+                Main.mainUI.Hide();
+            });
+        }
+
+        [Fact]
+        public void StartedWithAFileArgumentTheProgramRuns()
+        {
+            Process program = Process.Start(new ProcessStartInfo("mono", "DALNETOR.exe \"C:\\image.tbr\"") { UseShellExecute = false, WorkingDirectory = Program.m_DMexePath });
+            try
+            {
+                Assert.False(program.WaitForExit(8000));
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+            }
         }
 
         [Fact]

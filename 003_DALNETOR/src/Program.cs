@@ -33,12 +33,13 @@ namespace DALNETOR
         /// as UTF-16.
         /// </summary>
         [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileStringW", CharSet = CharSet.Unicode)]
-        public static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        public static extern int WritePrivateProfileString(string section, string key, string val, string filePath);
 
         /// <summary>
-        /// Replaces every key of the section with the given text rather than merging into it.
+        /// Replaces every key of the section with the given text rather than merging into it. The
+        /// wide-character entry point takes the NUL-separated entries whole.
         /// </summary>
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileSectionW", CharSet = CharSet.Unicode)]
         public static extern bool WritePrivateProfileSection(string section, string keyAndValue, string filePath);
 
 
@@ -146,7 +147,7 @@ namespace DALNETOR
                 }
                 else
                 {
-                    clickImagePath = arge[1].Trim();
+                    clickImagePath = arge[arge.Length - 1].Trim();
                 }
             }
             Program.DebugMsg(clickImagePath, "", 40);
@@ -278,7 +279,7 @@ namespace DALNETOR
                 foreach (DictionaryEntry variable in table)
                 {
                     KeyAndValue = KeyAndValue + variable.Key + "=" + variable.Value;
-                    KeyAndValue = KeyAndValue + "\r\n";
+                    KeyAndValue = KeyAndValue + "\0";
                 }
 
                 if (Program.WritePrivateProfileSection(section, KeyAndValue, Program.m_DMexePath + "Config\\Config.ini"))
@@ -439,7 +440,7 @@ namespace DALNETOR
                 if (process.Id != current.Id)
                 {
                     //检查程序对应的路径和当前程序路径
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         return process;
                     }

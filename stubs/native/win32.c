@@ -233,21 +233,21 @@ static char *utf8(const uint16_t *w)
     return s;
 }
 
-long WritePrivateProfileStringW(const uint16_t *section, const uint16_t *key, const uint16_t *value, const uint16_t *file)
+int WritePrivateProfileStringW(const uint16_t *section, const uint16_t *key, const uint16_t *value, const uint16_t *file)
 {
     char *s = utf8(section), *k = utf8(key), *v = utf8(value), *f = utf8(file);
-    long ok = s && f ? write_string(s, k, v, f) : 0;
+    int ok = s && f ? write_string(s, k, v, f) : 0;
     free(s); free(k); free(v); free(f);
     return ok;
 }
 
-/* Replaces the section with the "key=value" entries, one a line as the program passes them. */
-int WritePrivateProfileSection(const char *section, const char *entries, const char *file)
+/* Replaces the section with the "key=value" entries (UTF-16), each ended by a NUL, the last by two. */
+int WritePrivateProfileSectionW(const uint16_t *wsection, const uint16_t *entries, const uint16_t *wfile)
 {
     ini_t ini;
     int start, at, ok;
-    char line[16384];
-    const char *p = entries;
+    char line[16384], *section = utf8(wsection), *file = utf8(wfile);
+    const uint16_t *p = entries;
     ini_load(&ini, file);
     start = find_section(&ini, section);
     if (start >= 0) remove_lines(&ini, start + 1, section_end(&ini, start));
@@ -258,16 +258,14 @@ int WritePrivateProfileSection(const char *section, const char *entries, const c
     }
     at = start + 1;
     while (p && *p) {
-        size_t n = strcspn(p, "\r\n");
-        if (n > 0 && n < sizeof line) {
-            memcpy(line, p, n); line[n] = 0;
-            insert_line(&ini, at++, line);
-        }
-        p += n;
-        while (*p == '\r' || *p == '\n') p++;
+        char *entry = utf8(p);
+        if (strlen(entry) < sizeof line) insert_line(&ini, at++, entry);
+        free(entry);
+        while (*p++) ;
     }
     ok = ini_save(&ini, file);
     ini_free(&ini);
+    free(section); free(file);
     return ok;
 }
 
