@@ -38,9 +38,13 @@ namespace DALNETOR
                         infor.IsSch = nJobs.SelectSingleNode("IsSch").InnerText;
                         infor.Type = nJobs.SelectSingleNode("type").InnerText;
                         // Each job triggers a separate engine round trip; a failed detail call
-                        // leaves infor.porj unset but the job is still added to the list, and its
-                        // error message is discarded.
-                        GetPorjDetail(infor, strCompList, server, out strErrorMsg);
+                        // leaves infor.porj unset and is logged, but the job is still added to
+                        // the list.
+                        infor.porj = GetPorjDetail(infor, strCompList, server, out strErrorMsg);
+                        if (strErrorMsg != "")
+                        {
+                            Program.WriteLog(2, "GetTaskList.cs-> Get the project detail:" + strErrorMsg);
+                        }
                         detailInfo.Add(infor);
                     }
                 }
@@ -94,7 +98,7 @@ namespace DALNETOR
                     detail.VmVer = node.SelectSingleNode("vmVer").InnerText;
                 }
                 // disk and volume may be absent; a missing node throws NullReferenceException,
-                // which is caught and turned into empty strings.
+                // which is caught, and the fields not read keep their empty defaults.
                 try
                 {
                     detail.Disk = node.SelectSingleNode("disk").InnerText;
@@ -102,7 +106,6 @@ namespace DALNETOR
                 }
                 catch (Exception)
                 {
-                    detail.Disk = "";
                     detail.Volume = "";
                 }
 
@@ -261,8 +264,8 @@ namespace DALNETOR
                             detail.Keep_backup = cleanup_plan.SelectSingleNode("keep_backup").InnerText;
                         }
                     }
-                    // The detail is attached to the job only inside this loop, so a reply without
-                    // backup_scheme returns a detail that porj.porj never receives.
+                    // tasklistPorj attaches the returned detail whether or not backup_scheme is
+                    // there.
                     porj.porj = detail;
                 }
                 strErrorMsg = "";
