@@ -245,7 +245,7 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
-        public void JobSettingsKeepTheExclusionsAndANewJobsNotificationOffAndAddThePreBackupCommand()
+        public void JobSettingsKeepTheExclusionsAndANewJobsNotificationOffAndSaveTheSuccessMailAndThePreBackupCommand()
         {
             Ui.Run(() =>
             {
@@ -272,6 +272,7 @@ namespace DALNETOR.Tests
                     Assert.False(Ui.Find<CheckBox>(dialog, "chb_OperationFail").Checked);
                     Assert.Equal(0, Ui.Find<ComboBox>(dialog, "cbo_ConnType").SelectedIndex);
                     Assert.Equal("25", Ui.Find<TextBox>(dialog, "txt_Email_Port").Text);
+                    Ui.Find<CheckBox>(dialog, "chb_OperationSuccess").Checked = true;
                     Ui.Find<Button>(dialog, "btn_Edit_Before").PerformClick();
                     Assert.Equal("C:\\Scripts\\stop-db.cmd", Ui.Find<TextBox>(dialog, "txt_Before").Text);
                     Ui.Find<Button>(dialog, "btn_OK").PerformClick();
@@ -287,7 +288,7 @@ namespace DALNETOR.Tests
                 Assert.Equal("/quiet", saved.SelectSingleNode("runscript/PreBKWorkArgument").InnerText);
                 Assert.Equal("1", saved.SelectSingleNode("runscript/PreBKExeSetting").InnerText);
                 Assert.Equal("*.tmp", saved.SelectSingleNode("ExChangeFile/File").InnerText);
-                Assert.Equal("0", saved.SelectSingleNode("email/SendBkSucc").InnerText);
+                Assert.Equal("1", saved.SelectSingleNode("email/SendBkSucc").InnerText);
                 Assert.Equal("0", saved.SelectSingleNode("email/SendBkFailed").InnerText);
                 Assert.Equal("0", saved.SelectSingleNode("email/UseSSL").InnerText);
             });
@@ -313,6 +314,7 @@ namespace DALNETOR.Tests
                 });
                 Ui.Answer<AdvancedSettings>(dialog =>
                 {
+                    Assert.False(Ui.Find<Button>(dialog, "btn_SetPwd").Enabled);
                     Ui.Find<TextBox>(dialog, "txt_Speed").Text = "512";
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(Ui.Find<LinkLabel>(dialog, "link_FileExclusions"), new object[] { new LinkLabelLinkClickedEventArgs(null) });

@@ -757,7 +757,9 @@ namespace DALNETOR
             {
                 // If the image file is missing, the error is logged and the button keeps its
                 // current background.
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch(Exception ex)
             {
@@ -771,7 +773,9 @@ namespace DALNETOR
             Button bt = sender as Button;
             try
             {
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -824,17 +828,23 @@ namespace DALNETOR
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + @"/tsclose.png");
+            if (old != null) old.Dispose();
         }
         #endregion
     }

@@ -734,5 +734,20 @@ namespace DALNETOR
         }
         #endregion
 
+        /// <summary>
+        /// A copy of every setting, which CopyFrom puts back when a changed job is refused.
+        /// </summary>
+        public PorjDetail Clone()
+        {
+            return (PorjDetail)MemberwiseClone();
+        }
+
+        public void CopyFrom(PorjDetail saved)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(PorjDetail).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                field.SetValue(this, field.GetValue(saved));
+            }
+        }
     }
 }

@@ -57,6 +57,7 @@ namespace DALNETOR.UserControlAdvanced
             // box keeps its old value.
             CommandProPost cpEdit = new CommandProPost(detail, 0, productType);
             DialogResult ret = cpEdit.ShowDialog();
+            cpEdit.Dispose();
             if (ret == DialogResult.OK)
             {
                 txt_Before.Text = detail.PreBKCommand1;
@@ -67,6 +68,7 @@ namespace DALNETOR.UserControlAdvanced
         {
             CommandProPost cpEdit = new CommandProPost(detail, 1, productType);
             DialogResult ret = cpEdit.ShowDialog();
+            cpEdit.Dispose();
             if (ret == DialogResult.OK)
             {
                 txt_After.Text = detail.PostBKCommand1;

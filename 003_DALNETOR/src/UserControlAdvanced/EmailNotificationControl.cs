@@ -204,7 +204,7 @@ namespace DALNETOR.UserControlAdvanced
 
         public void button1_Click(object sender, EventArgs e)
         {
-            this.oldDetail = this.detail;
+            this.oldDetail = this.detail.Clone();
             this.detail.EmailReceiver1 = this.txt_EmailAddress.Text;
             this.detail.EmailSender1 = this.txt_Form.Text;
             this.detail.EmailServe1 = this.txt_SMTP.Text;
@@ -255,6 +255,7 @@ namespace DALNETOR.UserControlAdvanced
             string StringXml = creatPorjXML.EditPorjXml(detail);
             MessageLoadFormWait mLoading = new MessageLoadFormWait(StringXml);
             mLoading.ShowDialog();
+            mLoading.Dispose();
             string error = ErrorInfoRes.ErrorrInfoCode(mLoading.StringXml);
             if (error == "")
             {
@@ -262,7 +263,7 @@ namespace DALNETOR.UserControlAdvanced
             }
             else
             {
-                detail = oldDetail;
+                detail.CopyFrom(oldDetail);
                 MessageBox.Show(error, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -312,7 +313,9 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception err)
             {
@@ -325,7 +328,9 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception err)
             {

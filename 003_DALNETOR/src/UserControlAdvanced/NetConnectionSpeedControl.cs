@@ -78,6 +78,8 @@ namespace DALNETOR.UserControlAdvanced
         public NetConnectionSpeedControl()
         {
             InitializeComponent();
+            // Load reads and TextChanged writes a job, so the designer gets an empty one.
+            this.detail = new PorjDetail();
         }
 
         public NetConnectionSpeedControl(PorjDetail detail)

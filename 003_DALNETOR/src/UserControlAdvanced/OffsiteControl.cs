@@ -175,9 +175,9 @@ namespace DALNETOR.UserControlAdvanced
                 return;
             }
 
-            // The error paths below assign temp back to detail, so temp must be set before any
+            // The error paths below copy temp back into detail, so temp must be taken before any
             // field of detail is written.
-            temp = detail;
+            temp = detail.Clone();
             if (!chk_Anonmy.Checked)
             {
                 if (txt_DefaultUsername.Text == string.Empty)
@@ -232,7 +232,7 @@ namespace DALNETOR.UserControlAdvanced
             returns = ErrorInfoRes.ErrorrInfoCode(ReturnCode);
             if (returns.Length > 0)
             {
-                detail = temp;
+                detail.CopyFrom(temp);
                 MessageBox.Show(returns, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -241,10 +241,11 @@ namespace DALNETOR.UserControlAdvanced
             // in the same way as the check.
             MessageLoadFormWait dialog = new MessageLoadFormWait(xml);
             dialog.ShowDialog();
+            dialog.Dispose();
             returns = ErrorInfoRes.ErrorrInfoCode(dialog.StringXml);
             if (returns.Length > 0)
             {
-                detail = temp;
+                detail.CopyFrom(temp);
                 MessageBox.Show(returns, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -263,7 +264,9 @@ namespace DALNETOR.UserControlAdvanced
 
             try
             {
+                Image old = btn1.BackgroundImage;
                 btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -277,7 +280,9 @@ namespace DALNETOR.UserControlAdvanced
 
             try
             {
+                Image old = btn1.BackgroundImage;
                 btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

@@ -134,6 +134,7 @@ namespace DALNETOR.UserControlAdvanced
             {
                 // Unchecking can only follow a check, so offsite has been set by this point.
                 this.Controls["Advanced_Offsite"].Controls.Remove(offsite);
+                offsite.Dispose();
             }
         }
     }

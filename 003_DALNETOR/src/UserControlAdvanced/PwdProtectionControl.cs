@@ -43,6 +43,8 @@ namespace DALNETOR.UserControlAdvanced
             else
             {
                 chk_EnableProtect.Checked = false;
+                // The box starts unchecked, so CheckedChanged does not run to disable the button.
+                btn_SetPwd.Enabled = false;
             }
             Advanced_PWD_Protect.Text = ReadXmlSource.ReadNodeString(1, "Backup_Drive_SetProperty_PasswordProtection");
             chk_EnableProtect.Text = ReadXmlSource.ReadNodeString(1, "Backup_Drive_SetProperty_EnablePassword");
@@ -99,7 +101,9 @@ namespace DALNETOR.UserControlAdvanced
             try
             {
                 // A missing image is only logged; the button keeps its current background.
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception imageError)
             {
@@ -113,7 +117,9 @@ namespace DALNETOR.UserControlAdvanced
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception imageError)
             {
