@@ -63,6 +63,9 @@ namespace DALNETOR
             // first on a background thread. Zero goes straight to the media build.
             if (LoadMain.isPE != "0")
             {
+                // A build earlier in this session left its percentage and return code.
+                pePross = 0;
+                BuildRERetruenCode = 0;
                 timer3.Start();
                 hThread = new Thread(new ThreadStart(getMessageEvpe));
 
@@ -531,10 +534,16 @@ namespace DALNETOR
         private void btn_cancel_Click(object sender, EventArgs e)
         {
             // Polling stops first, so no further progress request goes out while the cancel
-            // command is pending.
+            // command is pending, and goes on afterwards.
+            int polling = funfalg;
             funfalg = 0;
             MessageLoadFormWait MLF = new MessageLoadFormWait("<EFB><cmd>10</cmd><compList></compList><proj></proj><JobNo></JobNo><type>8</type></EFB>");
             MLF.ShowDialog();
+            // A progress reply that came meanwhile has set the flag already.
+            if (funfalg == 0)
+            {
+                funfalg = polling;
+            }
             // A cancel error keeps the user on this page. Only a clean reply navigates away, and
             // an empty reply does nothing.
             if (MLF.StringXml != "")
@@ -575,7 +584,9 @@ namespace DALNETOR
             {
                 // Hover images are loaded from disk on every mouse enter, and a missing file is
                 // only logged.
+                Image old = _Button.BackgroundImage;
                 _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -588,7 +599,9 @@ namespace DALNETOR
             Button _Button = sender as Button;
             try
             {
+                Image old = _Button.BackgroundImage;
                 _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Xml;
 using DALNETOR.MessageForms;
 using System.Runtime.InteropServices;
+using System.Security;
 
 namespace DALNETOR
 {
@@ -108,6 +109,9 @@ namespace DALNETOR
             // watches for completion and starts CloneDrive from the UI thread.
             if (LoadMain.isPE != "0")
             {
+                // A build earlier in this session left its percentage and return code.
+                pePross = 0;
+                BuildRERetruenCode = 0;
                 timer3.Start();
                 hThread = new Thread(new ThreadStart(getMessageEvpe));
                 hThread.IsBackground = true;
@@ -170,8 +174,8 @@ namespace DALNETOR
 
         /// <summary>
         /// Polls the recovery-image build once a second. Reaching 100 starts the backup. A non-zero
-        /// return code stops polling and shows a dialog, and only OK continues to the backup.
-        /// BuildRERetruenCode stays 0 until BuildRE has returned.
+        /// return code stops polling and shows a dialog: OK continues to the backup, anything else
+        /// returns to the start page. BuildRERetruenCode stays 0 until BuildRE has returned.
         /// </summary>
         private void timer3_Tick(object sender, EventArgs e)
         {
@@ -195,6 +199,10 @@ namespace DALNETOR
                     Program.DebugMsg("returnErr progressBarEnd", "", 0);
                     CloneDrive();
                     lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute");
+                }
+                else
+                {
+                    timer2.Start();
                 }
             }
         }
@@ -237,7 +245,7 @@ namespace DALNETOR
                 // Command 8 starts the backup job, and the wait dialog holds the reply in
                 // StringXml. runAppliction stays false until an error, completion or return to the
                 // start page sets it back to true.
-                MessageLoadFormWait mlfw = new MessageLoadFormWait("<EFB><cmd>8</cmd><compList>" + detail.CompList + "</compList><BackupType>0</BackupType><proj>" + detail.Proj + "</proj><JobNo></JobNo><Backupnowprocess>1</Backupnowprocess></EFB>");
+                MessageLoadFormWait mlfw = new MessageLoadFormWait("<EFB><cmd>8</cmd><compList>" + SecurityElement.Escape(detail.CompList) + "</compList><BackupType>0</BackupType><proj>" + SecurityElement.Escape(detail.Proj) + "</proj><JobNo></JobNo><Backupnowprocess>1</Backupnowprocess></EFB>");
                 mlfw.ShowDialog();
                 Main.runAppliction = false;
 
@@ -268,9 +276,9 @@ namespace DALNETOR
                     timer1.Start();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                mainUiGO(ex.Message);
             }
         }
 
@@ -446,13 +454,15 @@ namespace DALNETOR
                 // "100".
                 if (xNode.SelectSingleNode("Progress").InnerText == "100")
                 {
-                    // Progress "100" with a non-zero JobStatusError is a failure. Only an error
-                    // code with a known message leads to the error exit.
+                    // Progress "100" with a non-zero JobStatusError is a failure and leads to the
+                    // error exit, with the code itself when it has no known message.
                     if (xNode.SelectSingleNode("JobStatusError").InnerText != "0")
                     {
                         string errStr = ErrorInfoRes.GetErrorMsg(xNode.SelectSingleNode("JobStatusError").InnerText);
                         if (errStr != "")
                             mainUiGO(errStr);
+                        else
+                            mainUiGO(xNode.SelectSingleNode("JobStatusError").InnerText);
                     }
                     else
                     {
@@ -580,7 +590,7 @@ namespace DALNETOR
             if (funfalg == 1)
             {
                 funfalg = 0;
-                LoadMain.efbComOcx.OpFunc("<EFB><cmd>9</cmd><compList>" + detail.CompList + "</compList><proj>" + detail.Proj + "</proj><type>1</type></EFB>");
+                LoadMain.efbComOcx.OpFunc("<EFB><cmd>9</cmd><compList>" + SecurityElement.Escape(detail.CompList) + "</compList><proj>" + SecurityElement.Escape(detail.Proj) + "</proj><type>1</type></EFB>");
             }
         }
 
@@ -618,7 +628,7 @@ namespace DALNETOR
 
         private void CancelPoj()
         {
-            LoadMain.efbComOcx.Dispatch(10, "<EFB><cmd>10</cmd><compList>" + detail.CompList + "</compList><proj>" + detail.Proj + "</proj><JobNo></JobNo><type>1</type></EFB>");
+            LoadMain.efbComOcx.Dispatch(10, "<EFB><cmd>10</cmd><compList>" + SecurityElement.Escape(detail.CompList) + "</compList><proj>" + SecurityElement.Escape(detail.Proj) + "</proj><JobNo></JobNo><type>1</type></EFB>");
         }
 
         private void Btn_Next_MouseEnter(object sender, EventArgs e)

@@ -358,7 +358,7 @@ namespace DALNETOR
                         {
                             // Every entry with a non-empty default overwrites the fields, so the
                             // last such Disk in the reply wins. If dwErr is not "0" or cmd is not
-                            // 39, no message is shown and the fields keep their start values:
+                            // 39, the error is shown and the fields keep their start values:
                             // empty paths and restoreType 0.
                             if (elem.SelectSingleNode("default").InnerText !=
                                 "")
@@ -375,6 +375,11 @@ namespace DALNETOR
                                 Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                             return;
                         }
+                    }
+                    else
+                    {
+                        CYMessageBox.Show(ErrorInfoRes.ErrorrInfoCode(messageWait_Disk.StringXml),
+                            Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     }
                 }
                 else if (backupVerXml.PorjTypeData.ToString() == "3")
@@ -398,8 +403,8 @@ namespace DALNETOR
                         foreach (XmlNode elem in lstRequest2)
                         {
                             // As with disks, the last Volume with a non-empty default wins. A
-                            // reply with an error or another cmd leaves sourcePath and desPath
-                            // empty without a message.
+                            // reply with an error or another cmd shows the error and leaves
+                            // sourcePath and desPath empty.
                             if (elem.SelectSingleNode("default").InnerText !=
                                 "")
                             {
@@ -418,6 +423,11 @@ namespace DALNETOR
                                 Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                             return;
                         }
+                    }
+                    else
+                    {
+                        CYMessageBox.Show(ErrorInfoRes.ErrorrInfoCode(messageWait_Disk.StringXml),
+                            Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     }
                 }
                 else
@@ -461,7 +471,9 @@ namespace DALNETOR
         /// <param name="diskID"></param>
         private void Load_DiskManagement(string diskID)
         {
-            // Clearing first keeps at most one DiskDetail in the panel.
+            // Clearing first keeps at most one DiskDetail in the panel; the last one shown is
+            // disposed.
+            if (diskui != null) diskui.Dispose();
             panel_Disk.Controls.Clear();
             if (InvokeRequired)
                 Invoke(new RequestUi(getDiskMsg), diskID);
@@ -672,8 +684,10 @@ namespace DALNETOR
             var bt = sender as Button;
             try
             {
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage =
                    Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -692,8 +706,10 @@ namespace DALNETOR
             var bt = sender as Button;
             try
             {
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage =
                 Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {

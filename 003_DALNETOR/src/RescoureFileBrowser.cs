@@ -275,10 +275,10 @@ namespace DALNETOR
                 // error, and the page stays open.
                 if (rootNode.SelectSingleNode("dwErr ").InnerText != ((uint)0).ToString())
                 {
-                    // Int64 in base 16 gives lowercase digits, so the last three are compared with
-                    // "11a". For example, dwErr 4008775962 is 0xeee1011a and shows the
-                    // empty-selection note instead of the generic error text.
-                    string s = Convert.ToString(Convert.ToInt64(rootNode.SelectSingleNode("dwErr ").InnerText), 16);          //错误编号的后三位  EEE10011  10A      
+                    // Int64 in base 16 gives lowercase digits, padded to at least three, so the last
+                    // three are compared with "11a". For example, dwErr 4008775962 is 0xeee1011a
+                    // and shows the empty-selection note instead of the generic error text.
+                    string s = Convert.ToString(Convert.ToInt64(rootNode.SelectSingleNode("dwErr ").InnerText), 16).PadLeft(3, '0');          //错误编号的后三位  EEE10011  10A      
                     string errCode = s.Substring(s.Length - 3);
                     if (errCode == "11a")
                     {
@@ -305,9 +305,9 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                // Errors here are only logged at level 4. The user sees no message and stays on
-                // this page.
+                // Errors here are logged at level 4 and shown; the user stays on this page.
                 Program.WriteLog(4, this.Name + "-> Save the selected file form the image browseOCX axEFBCOM:" + ex.Message + ex.Source);
+                MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
 
@@ -324,6 +324,12 @@ namespace DALNETOR
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
             //　　混合显示模式--点击取消，隐藏备份文件浏览界面，加载BR FUNCTION界面
+            // On a tab page there is no split container, so Cancel only takes the browser away.
+            if (panlControl == null)
+            {
+                tabPanel.Controls.Remove(this);
+                return;
+            }
             panlControl.Panel2.Controls.Clear();
             UserControlClone obj = new UserControlClone(panlControl);
             obj.Dock = DockStyle.Fill;
@@ -340,7 +346,9 @@ namespace DALNETOR
             Button Btn_Next = sender as Button;
             try
             {
+                Image old = Btn_Next.BackgroundImage;
                 Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -352,7 +360,9 @@ namespace DALNETOR
             Button Btn_Next = sender as Button;
             try
             {
+                Image old = Btn_Next.BackgroundImage;
                 Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

@@ -362,6 +362,9 @@ namespace DALNETOR
                 if (LoadMain.isPE != "0")
                 {
                     //PE
+                    // A build earlier in this session left its percentage and return code.
+                    pePross = 0;
+                    BuildRERetruenCode = 0;
                     timer3.Start();
                     hThread = new Thread(getMessageEvpe);
                     hThread.IsBackground = true;
@@ -503,8 +506,11 @@ namespace DALNETOR
                 else
                 {
                     // The main menu is disabled while the restore runs. It is re-enabled through
-                    // Navigation on finish, error or cancel.
-                    panlControl.Parent.Controls["panel2"].Controls["menuStrip1"].Enabled = false;
+                    // Navigation on finish, error or cancel. A tab page leaves it alone.
+                    if (pageIndex != 2)//非TAG页面，修改状态
+                    {
+                        panlControl.Parent.Controls["panel2"].Controls["menuStrip1"].Enabled = false;
+                    }
                     // Start time in ticks, used later as the base for the time-left estimate.
                     this.beginTime = DateTime.Now.Ticks; //获取当前时间的总毫秒数
                     timer1.Start();
@@ -797,6 +803,11 @@ namespace DALNETOR
                             }
                         }
                     }
+                    else
+                    {
+                        // No reply: polling goes on.
+                        funfalg = 1;
+                    }
                 }
             }
             catch (Exception ex)
@@ -821,7 +832,9 @@ namespace DALNETOR
             try
             {
                 // A failure to load the image leaves the current background and is only logged.
+                Image old = btn_sender.BackgroundImage;
                 btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -834,7 +847,9 @@ namespace DALNETOR
             Button btn_sender = sender as Button;
             try
             {
+                Image old = btn_sender.BackgroundImage;
                 btn_sender.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

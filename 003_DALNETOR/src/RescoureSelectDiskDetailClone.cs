@@ -83,7 +83,7 @@ namespace DALNETOR
 			this.btn_Proceed.Text = ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Button_Proceed");
 			this.btn_Cancel.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
 			// defValue has just set Backtype to "4", so the disk text shows here. The label is
-			// refreshed after Advanced Settings and after Proceed.
+			// refreshed when a saved job is loaded, after Advanced Settings and after Proceed.
 			if (this.detail.Backtype == "3")
 			{
 				this.lbl_SourceText.Text = ReadXmlSource.ReadNodeString(1, "Backup_Advanced_Settings_Source_Partition");
@@ -226,6 +226,11 @@ namespace DALNETOR
 			this.detail.Server = textNodeDetail.SelectSingleNode("server").InnerText;
 			this.detail.Proj = textNodeDetail.SelectSingleNode("proj").InnerText;
 			this.detail.Backtype = textNodeDetail.SelectSingleNode("type").InnerText;
+			// Load showed the disk text of the defaults; a saved job in partition mode shows its own.
+			if (this.detail.Backtype == "3")
+			{
+				this.lbl_SourceText.Text = ReadXmlSource.ReadNodeString(1, "Backup_Advanced_Settings_Source_Partition");
+			}
 			if (textNodeDetail.SelectSingleNode("type").InnerText == "7")
 			{
 				this.detail.VmCpu = textNodeDetail.SelectSingleNode("vmCpu").InnerText;

@@ -61,7 +61,7 @@ namespace DALNETOR.ConsoleForms
             catch (Exception exp)
             {
                 // Any exception out of CopyDirectory ends the dialog with Cancel. Errors inside
-                // CopyFile are logged there instead, and the next file is copied.
+                // CopyFile are logged there too, and end the copy.
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
                 Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Form shown then begin copy directory:" + exp.Message + exp.StackTrace);
@@ -76,6 +76,8 @@ namespace DALNETOR.ConsoleForms
                 // catch below logs it and leaves the bar as it was.
                 this.progressBar1.Maximum = Convert.ToInt32(lngTotalSize);
                 this.progressBar1.Value = Convert.ToInt32(lngReadSize);
+                // The copy runs on the UI thread, so the window is kept painted here.
+                Application.DoEvents();
             }
             catch (Exception exp)
             {
@@ -148,6 +150,8 @@ namespace DALNETOR.ConsoleForms
 
         private void CopyFile(string SourceFile, string DestinationFile)
         {
+            FileStream fs_CopyFromFile = null;
+            FileStream fs_CopyToFile = null;
             try
             {
                 //暫存區
@@ -159,7 +163,7 @@ namespace DALNETOR.ConsoleForms
                 int intIndex = 5000;
 
                 #region 以檔案載入
-                FileStream fs_CopyFromFile = new FileStream(SourceFile, FileMode.Open, FileAccess.Read, FileShare.Read, 4);
+                fs_CopyFromFile = new FileStream(SourceFile, FileMode.Open, FileAccess.Read, FileShare.Read, 4);
 
                 //讀檔
                 BinaryReader brReader = new BinaryReader(fs_CopyFromFile);
@@ -172,7 +176,7 @@ namespace DALNETOR.ConsoleForms
                 // exists, so an old copy is removed first.
                 if (File.Exists(DestinationFile)) File.Delete(DestinationFile);
 
-                FileStream fs_CopyToFile = new FileStream(DestinationFile, FileMode.CreateNew, FileAccess.Write, FileShare.Write, 4);
+                fs_CopyToFile = new FileStream(DestinationFile, FileMode.CreateNew, FileAccess.Write, FileShare.Write, 4);
                 BinaryWriter bwWriter = new BinaryWriter(fs_CopyToFile);
                 #endregion
 
@@ -199,6 +203,13 @@ namespace DALNETOR.ConsoleForms
             catch (Exception exp)
             {
                 Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Durring CopyFile error:" + exp.Message + exp.StackTrace);
+                throw;
+            }
+            finally
+            {
+                // Closing again after the success path does nothing.
+                if (fs_CopyToFile != null) fs_CopyToFile.Close();
+                if (fs_CopyFromFile != null) fs_CopyFromFile.Close();
             }
         }
     }

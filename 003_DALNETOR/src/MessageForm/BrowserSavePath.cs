@@ -78,21 +78,25 @@ namespace DALNETOR.MessageForm
         }
         private void backgroundWorker_Initialize_DoWork(object sender,DoWorkEventArgs e)
         {
-            // Falg 1 or 2 selects the 1.0 / type 8 setup. Any other value, including 0 from the
-            // parameterless constructor, selects 0.0 / type 4.
-            if (Falg == 2 || Falg == 1)
+            // The control was created on the UI thread and is called there.
+            this.Invoke((MethodInvoker)delegate
             {
-                axDCOcxLanravex1.IsNetEdition(1.0);
-                axDCOcxLanravex1.GetComputerIDEX("", 1);
-                axDCOcxLanravex1.SetTypeEx(8);
-            }
-            else
-            {
-                axDCOcxLanravex1.IsNetEdition(0.0);
-                axDCOcxLanravex1.GetComputerIDEX("", 1);
-                axDCOcxLanravex1.SetTypeEx(4);
-            }
-            axDCOcxLanravex1.InitOcxUIEx();
+                // Falg 1 or 2 selects the 1.0 / type 8 setup. Any other value, including 0 from the
+                // parameterless constructor, selects 0.0 / type 4.
+                if (Falg == 2 || Falg == 1)
+                {
+                    axDCOcxLanravex1.IsNetEdition(1.0);
+                    axDCOcxLanravex1.GetComputerIDEX("", 1);
+                    axDCOcxLanravex1.SetTypeEx(8);
+                }
+                else
+                {
+                    axDCOcxLanravex1.IsNetEdition(0.0);
+                    axDCOcxLanravex1.GetComputerIDEX("", 1);
+                    axDCOcxLanravex1.SetTypeEx(4);
+                }
+                axDCOcxLanravex1.InitOcxUIEx();
+            });
         }
 
         /// <summary>
@@ -297,7 +301,9 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ot)
             {
@@ -314,7 +320,9 @@ namespace DALNETOR.MessageForm
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ot)
             {
@@ -341,17 +349,23 @@ namespace DALNETOR.MessageForm
 
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image/" + "/tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         private void btn_goto_Click(object sender, EventArgs e)
@@ -367,9 +381,10 @@ namespace DALNETOR.MessageForm
                     MessageBox.Show(ReadXmlSource.ReadNodeString(1, "ExportPXE_EnableFindPath_Note"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Program.WriteLog(2, this.Name + "-> Expand path:" + ex.Message);
+                MessageBox.Show(ReadXmlSource.ReadNodeString(1, "ExportPXE_EnableFindPath_Note"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

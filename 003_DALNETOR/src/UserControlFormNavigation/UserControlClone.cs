@@ -54,7 +54,7 @@ namespace DALNETOR.UserControlFormNavigation
 
             lbl_Bootable_Note.Text = ReadXmlSource.ReadNodeString(0, "start_up_disk_note");
             lbl_Check_Integration_Note.Text = ReadXmlSource.ReadNodeString(0, "Tools_checkimage_note");
-            lbl_log_Note.Text = ReadXmlSource.ReadNodeString(1, "LogViewer");
+            lbl_log_Note.Text = ReadXmlSource.ReadNodeString(1, "LogViewer_Note");
             lbl_Mount_Note.Text = ReadXmlSource.ReadNodeString(1, "MountImage_Page_Step");
             lbl_Recovery_Manager_Note.Text = ReadXmlSource.ReadNodeString(0, "Recovery_manager_title_note");
             lbl_Toaster_Note.Text = ReadXmlSource.ReadNodeString(1, "Toaster_Reminder_Node");
@@ -131,6 +131,7 @@ namespace DALNETOR.UserControlFormNavigation
             DALNETOR.MessageForm.BrowserSavePath bw = new DALNETOR.MessageForm.BrowserSavePath(arr, 3);
             bw.Title = ReadXmlSource.ReadNodeString(1, "MountImage_Page_Title");
             DialogResult result = bw.ShowDialog();
+            bw.Dispose();
 
             if (result == DialogResult.Yes)
             {
@@ -161,6 +162,7 @@ namespace DALNETOR.UserControlFormNavigation
                 // The wait dialog is modal. StringXml is read only after it closes.
                 MessageLoadFormWait LoadingMsg = new MessageLoadFormWait(Qxml);
                 LoadingMsg.ShowDialog();
+                LoadingMsg.Dispose();
 
 
                 // An empty string means no error code was found in the reply. Any other text is

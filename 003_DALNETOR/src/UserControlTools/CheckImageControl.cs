@@ -71,7 +71,8 @@ namespace DALNETOR.UserControlTools
         /// <returns>void</returns>
         private void InitializeBackgroungWorker()
         {
-            // The browser control is set up on the worker, so Load returns without waiting for it.
+            // The worker hands the browser control's setup to the UI thread, so Load returns
+            // without waiting for it.
             backgroundWorker_Initialize.DoWork += new DoWorkEventHandler(backgroundWorker_Initialize_DoWork);
 
             backgroundWorker_Initialize.RunWorkerAsync();
@@ -79,10 +80,14 @@ namespace DALNETOR.UserControlTools
 
         void backgroundWorker_Initialize_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.axDCOcxLanravex1.IsNetEdition(0);
-            this.axDCOcxLanravex1.GetComputerIDEX("", 1);
-            this.axDCOcxLanravex1.SetTypeEx(4);
-            this.axDCOcxLanravex1.InitOcxUIEx();    
+            // The control was created on the UI thread and is called there.
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.axDCOcxLanravex1.IsNetEdition(0);
+                this.axDCOcxLanravex1.GetComputerIDEX("", 1);
+                this.axDCOcxLanravex1.SetTypeEx(4);
+                this.axDCOcxLanravex1.InitOcxUIEx();
+            });
         }
         #endregion
 
@@ -133,6 +138,7 @@ namespace DALNETOR.UserControlTools
                 );
 
             mloadWait.ShowDialog();
+            mloadWait.Dispose();
             
             try
             {
@@ -191,6 +197,7 @@ namespace DALNETOR.UserControlTools
                         MessageForms.CheckPassWord checkPath = new DALNETOR.MessageForms.CheckPassWord(loadInfo);
 
                         DialogResult dResult = checkPath.ShowDialog();
+                        checkPath.Dispose();
                         if (dResult == DialogResult.OK)
                         {
                             this.userName = loadInfo[1].ToString();
@@ -242,6 +249,7 @@ namespace DALNETOR.UserControlTools
                             new MessageForms.MessageLoadFormWait(backupVerXml);
 
             mloadWait.ShowDialog();
+            mloadWait.Dispose();
 
             string errorCode = ErrorInfoRes.ErrorrInfoCode(mloadWait.StringXml);
             if (errorCode != "")
@@ -263,6 +271,7 @@ namespace DALNETOR.UserControlTools
                 DALNETOR.AdvancedForms.VerificationPassword verificationPassword =
                     new DALNETOR.AdvancedForms.VerificationPassword(pjVerNo);
                 DialogResult dialogResult = verificationPassword.ShowDialog();
+                verificationPassword.Dispose();
 
                 if (dialogResult != DialogResult.OK)
                 {
@@ -397,7 +406,9 @@ namespace DALNETOR.UserControlTools
             Button bt = sender as Button;
             try
             {
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -415,7 +426,9 @@ namespace DALNETOR.UserControlTools
             Button bt = sender as Button;
             try
             {
+                Image old = bt.BackgroundImage;
                 bt.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {

@@ -151,12 +151,13 @@ namespace DALNETOR.UserControlTools
                 Process.Start(downloadLink);
 
                 // This is only reached when Process.Start does not throw, so a failed launch
-                // leaves the dialog open.
+                // is shown and leaves the dialog open.
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (Exception ex) {
                 Program.WriteLog(2, this.Name + "-> Open the download network address:" + ex.Message + ex.Source + ex.StackTrace);
+                MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
       
@@ -182,7 +183,9 @@ namespace DALNETOR.UserControlTools
             // Shared by mouse events, so the sender is cast rather than using btn_Close directly.
             Button btn = sender as Button;
             try {  
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");//关闭
+                if (old != null) old.Dispose();
             }
             catch (Exception ex) {
                 Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
@@ -192,7 +195,9 @@ namespace DALNETOR.UserControlTools
         {
             Button btn = sender as Button;
             try {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");//关闭
+                if (old != null) old.Dispose();
             }
             catch (Exception ex) {
                 Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);

@@ -241,10 +241,10 @@ namespace TreeView.UnruleForm
                                 // The raw DataSize text, suffix included, is the first format
                                 // argument.
                                 lbl_Use.Text = string.Format(DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_SystemPartition"), diskVolum.SelectSingleNode("DataSize").InnerText.ToString());
-                                // Pixels per GB of panel2's width. For example, width 178 and 100
-                                // GB total give 1.78, so 25 GB used gives 44.5, which
-                                // Convert.ToInt32 rounds to even, 44.
-                                float preWidth = System.Convert.ToSingle(panel2.Width) / VolumSpaceTotal;
+                                // Pixels per GB of the bar, 10 px narrower than panel2. For
+                                // example, width 178 and 100 GB total give 1.68, so 25 GB used
+                                // gives 42.
+                                float preWidth = System.Convert.ToSingle(panel2.Width - 10) / VolumSpaceTotal;
                                 panel3.Width = System.Convert.ToInt32(panel2.Width - 10);
                                 pictureBox1.Width = System.Convert.ToInt32(preWidth*UseVolumSpace);
                             }
