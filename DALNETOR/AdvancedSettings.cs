@@ -123,7 +123,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Get configurate information:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get configurate information:" + ex.Message + ex.StackTrace);
             }
 
         }
@@ -763,7 +763,7 @@ namespace DALNETOR
             }
             catch(Exception ex)
             {
-                Program.WriteLog(2,this.Name+"-> Image lost:"+ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name+"-> Image lost:"+ex.Message);
             }
             
         }
@@ -779,7 +779,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
             
         }

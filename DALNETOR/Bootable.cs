@@ -151,7 +151,7 @@ namespace DALNETOR
                 }
                 else
                 {
-                    Program.WriteLog(2, this.Name + "-> Command error:" + strExeInfoCode);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Command error:" + strExeInfoCode);
                 }
 
                 //EFB string
@@ -177,12 +177,12 @@ namespace DALNETOR
                 }
                 else
                 {
-                    Program.WriteLog(2, this.Name + "-> Command error:" + strExeInfoCodeuefi);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Command error:" + strExeInfoCodeuefi);
                 }
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Get cpu bit:" + ex.Message + ex.Source + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get cpu bit:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
 
@@ -235,12 +235,12 @@ namespace DALNETOR
                 }
                 else
                 {
-                    Program.WriteLog(2, this.Name + "-> Get usb:" + strExeInfoCode);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get usb:" + strExeInfoCode);
                 }
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Get usb list:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get usb list:" + ex.Message + ex.StackTrace);
             }
         }
 
@@ -288,12 +288,12 @@ namespace DALNETOR
                 }
                 else
                 {
-                    Program.WriteLog(2, this.Name + "-> Get dvd:" + strExeInfoCode);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get dvd:" + strExeInfoCode);
                 }
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Get dvd list:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get dvd list:" + ex.Message + ex.StackTrace);
             }
 
         }
@@ -356,7 +356,7 @@ namespace DALNETOR
                 }
                 else
                 {
-                    Program.WriteLog(2, this.Name + "-> Get OS version:" + strExeInfoCode);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get OS version:" + strExeInfoCode);
                 }
             }
             catch (Exception ex)
@@ -529,13 +529,13 @@ namespace DALNETOR
                             }
                             else
                             {
-                                Program.WriteLog(2, this.Name + "-> Mount image command error:" + strExeInfoCode);
+                                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Mount image command error:" + strExeInfoCode);
                                 CYMessageBox.Show(strExeInfoCode, Main.porjTitle, CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.Error);
                             }
                         }
                         else
                         {
-                            Program.WriteLog(2, this.Name + "-> The file boot.wim does not exist,path:" + path);
+                            Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> The file boot.wim does not exist,path:" + path);
                         }
                     }
                     else
@@ -551,7 +551,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Mount image:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Mount image:" + ex.Message + ex.StackTrace);
             }
         }
 
@@ -627,7 +627,7 @@ namespace DALNETOR
             }
             else
             {
-                Program.WriteLog(2, this.Name + "-> Unmount image command error:" + strExeInfoCode);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Unmount image command error:" + strExeInfoCode);
                 MessageBox.Show(strExeInfoCode, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -723,7 +723,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Open the net address to download bootiso for 32bit cpu:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open the net address to download bootiso for 32bit cpu:" + ex.Message + ex.StackTrace);
             }
         }
 
@@ -812,7 +812,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 
@@ -829,7 +829,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
       #endregion
@@ -899,7 +899,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Open vmware net:" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open vmware net:" + ex.Message + ex.StackTrace);
             }
         }
 

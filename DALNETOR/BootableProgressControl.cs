@@ -215,7 +215,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Make bootable start:error " + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Make bootable start:error " + ex.Message + ex.StackTrace);
             }
         }
 
@@ -297,7 +297,7 @@ namespace DALNETOR
                                     // example, 120 s at 40% gives 120*100/40 = 300 s total and 180
                                     // s left, which shows as 3 minutes.
                                     ends -= beginTime;
-                                    ends /= 10000000;
+                                    ends /= TimeSpan.TicksPerSecond;
                                     // At 0% the elapsed seconds are kept as the estimate, which
                                     // avoids dividing by zero.
                                     if (progressBar1.Value != 0)
@@ -379,7 +379,7 @@ namespace DALNETOR
                                 //计算时间
                                 long ends = DateTime.Now.Ticks;
                                 ends -= beginTime;
-                                ends /= 10000000;
+                                ends /= TimeSpan.TicksPerSecond;
                                 if (progressBar1.Value != 0)
                                 {
                                     // This is the same estimate as the USB branch:
@@ -481,7 +481,7 @@ namespace DALNETOR
             {
                 // Any parse or missing-node failure in a reply is only logged, and the page stays
                 // as it was.
-                Program.WriteLog(2, this.Name + " -> efbcomocx get progress:" + ex.Message + ex.Source + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + " -> efbcomocx get progress:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
         #endregion
@@ -590,7 +590,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 
@@ -605,7 +605,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 

@@ -351,7 +351,7 @@ namespace DALNETOR
             }
             catch (Exception err)
             {
-                Program.WriteLog(2, this.Name + "-> efbcomocx progress:" + err.Message + err.Source + err.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> efbcomocx progress:" + err.Message + err.Source + err.StackTrace);
             }
         }
 
@@ -524,7 +524,7 @@ namespace DALNETOR
 
                     long tickTime = DateTime.Now.Ticks;
                     tickTime = tickTime - beginTime;
-                    tickTime /= 10000000;
+                    tickTime /= TimeSpan.TicksPerSecond;
 
                     if (progressBar1.Value != 0)
                     {
@@ -674,7 +674,7 @@ namespace DALNETOR
             }
             catch (Exception err)
             {
-                Program.WriteLog(2, this.Name + "-> Open vmware net:" + err.Message + err.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open vmware net:" + err.Message + err.StackTrace);
             }
         }
 

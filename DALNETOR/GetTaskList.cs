@@ -43,14 +43,14 @@ namespace DALNETOR
                         infor.porj = GetPorjDetail(infor, strCompList, server, out strErrorMsg);
                         if (strErrorMsg != "")
                         {
-                            Program.WriteLog(2, "GetTaskList.cs-> Get the project detail:" + strErrorMsg);
+                            Program.WriteLog(Program.TraceLevel.Error, "GetTaskList.cs-> Get the project detail:" + strErrorMsg);
                         }
                         detailInfo.Add(infor);
                     }
                 }
                 return detailInfo;
             }
-            Program.WriteLog(2, "GetTaskList.cs-> Get the project list:" + ErrorInfoRes.ErrorrInfoCode(xmlString));
+            Program.WriteLog(Program.TraceLevel.Error, "GetTaskList.cs-> Get the project list:" + ErrorInfoRes.ErrorrInfoCode(xmlString));
             return null;
         }
 

@@ -44,7 +44,7 @@ namespace DALNETOR
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Open the net address:" + er.Message + er.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open the net address:" + er.Message + er.StackTrace);
             }
             return;
         }

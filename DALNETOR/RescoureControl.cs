@@ -94,7 +94,7 @@ namespace DALNETOR
             wait.ShowDialog();
             if (wait.StringXml == "" || ErrorInfoRes.ErrorrInfoCode(wait.StringXml) != "")
             {
-                Program.WriteLog(2, this.Name + "-> No versions of " + request.Proj);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> No versions of " + request.Proj);
                 return;
             }
             PorjVerNo image = new JobsVerInfo().VerInfo(wait.StringXml);

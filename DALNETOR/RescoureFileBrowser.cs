@@ -352,7 +352,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
         #endregion

@@ -531,7 +531,7 @@ namespace DALNETOR
                 }
                 catch (Exception ex)
                 {
-                    Program.WriteLog(2, this.Name+ "-> Get CPU bit:" + ex.Message+ex.StackTrace);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name+ "-> Get CPU bit:" + ex.Message+ex.StackTrace);
                     return;
                 }
             }
@@ -583,7 +583,7 @@ namespace DALNETOR
                                     // elapsed at 40% gives 300 s in total, so 180 s (3 minutes)
                                     // are left.
                                     long leftTime = DateTime.Now.Ticks - this.beginTime;
-                                    leftTime /= 10000000;
+                                    leftTime /= TimeSpan.TicksPerSecond;
                                     // At 0% there is nothing to extrapolate from, so the elapsed
                                     // seconds stand in as the estimate.
                                     if (progressBar1.Value != 0)
@@ -838,7 +838,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 
@@ -853,7 +853,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 

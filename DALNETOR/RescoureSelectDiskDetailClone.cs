@@ -211,7 +211,7 @@ namespace DALNETOR
 				}
 				catch (Exception ex)
 				{
-					Program.WriteLog(2, this.Name + "-> Get volume label for oneclick backup:" + ex.Message + ex.StackTrace);
+					Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get volume label for oneclick backup:" + ex.Message + ex.StackTrace);
 				}
 			}
 		}

@@ -244,7 +244,7 @@ namespace DALNETOR.MessageForm
                 // A reply lacking a Ret, pathType or ntfs node makes SelectSingleNode return null,
                 // and the resulting exception lands here. It is logged and shown, and the dialog
                 // stays open.
-                Program.WriteLog(2, this.Name + "-> Check path error with:" + oc.Message + oc.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Check path error with:" + oc.Message + oc.StackTrace);
                 MessageBox.Show(oc.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -307,7 +307,7 @@ namespace DALNETOR.MessageForm
             }
             catch (Exception ot)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ot.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ot.Message);
             }
         }
         /// <summary>
@@ -326,7 +326,7 @@ namespace DALNETOR.MessageForm
             }
             catch (Exception ot)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ot.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ot.Message);
             }
         }
 
@@ -377,13 +377,13 @@ namespace DALNETOR.MessageForm
                 // note.
                 if (expandpath != 0)
                 {
-                    Program.WriteLog(2, this.Name + "-> Expand path return error number:" + expandpath);
+                    Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Expand path return error number:" + expandpath);
                     MessageBox.Show(ReadXmlSource.ReadNodeString(1, "ExportPXE_EnableFindPath_Note"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Expand path:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Expand path:" + ex.Message);
                 MessageBox.Show(ReadXmlSource.ReadNodeString(1, "ExportPXE_EnableFindPath_Note"), Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

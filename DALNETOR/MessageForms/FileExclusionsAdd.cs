@@ -79,7 +79,7 @@ namespace DALNETOR.MessageForms
             }
             catch (Exception ex)
             {
-                DALNETOR.Program.WriteLog(2, base.Name + "-> Image lost:" + ex.Message);
+                DALNETOR.Program.WriteLog(Program.TraceLevel.Error, base.Name + "-> Image lost:" + ex.Message);
             }
         }
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace DALNETOR.MessageForms
             }
             catch (Exception ex)
             {
-                DALNETOR.Program.WriteLog(2, base.Name + "-> Image lost:" + ex.Message);
+                DALNETOR.Program.WriteLog(Program.TraceLevel.Error, base.Name + "-> Image lost:" + ex.Message);
             }
         }
 

@@ -36,7 +36,7 @@ namespace DALNETOR.MessageForms
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Open the net address:" + er.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open the net address:" + er.Message);
             }
         }
 

@@ -47,7 +47,7 @@ namespace DALNETOR.MessageForms
         {
             if (e.Error != null)
             {
-                Program.WriteLog(2, this.Name + "-> Engine request failed:" + e.Error.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Engine request failed:" + e.Error.Message);
             }
             else if (e.Result != null)
             {

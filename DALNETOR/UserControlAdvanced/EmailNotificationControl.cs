@@ -319,7 +319,7 @@ namespace DALNETOR.UserControlAdvanced
             }
             catch (Exception err)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + err.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + err.Message);
             }
         }
 
@@ -334,7 +334,7 @@ namespace DALNETOR.UserControlAdvanced
             }
             catch (Exception err)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + err.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + err.Message);
             }
         }
 

@@ -108,7 +108,7 @@ namespace DALNETOR.UserControlAdvanced
             catch (Exception imageError)
             {
                 //log
-                Program.WriteLog(2, this.Name + "-> Image lost:" + imageError.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + imageError.Message);
             }
            
         } 
@@ -124,7 +124,7 @@ namespace DALNETOR.UserControlAdvanced
             catch (Exception imageError)
             {
                 //log
-                Program.WriteLog(2, this.Name + "-> Image lost:" + imageError.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + imageError.Message);
             }           
         }
     }

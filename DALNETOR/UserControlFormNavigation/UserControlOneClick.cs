@@ -40,7 +40,7 @@ namespace DALNETOR.UserControlFormNavigation
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + er.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + er.Message);
             }
         }
 

@@ -217,7 +217,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Check path:error" + ex.Message + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Check path:error" + ex.Message + ex.StackTrace);
                 System.Windows.Forms.MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -321,7 +321,7 @@ namespace DALNETOR.UserControlTools
             int returnC = this.axDCOcxLanravex1.ExpandPathEx(this.txt_FilePath.Text, "", "");
             if (returnC != 0)
             {
-                Program.WriteLog(2, this.Name + "-> Expand path return error number:" + returnC);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Expand path return error number:" + returnC);
                 System.Windows.Forms.MessageBox.Show(ReadXmlSource.ReadNodeString(1, "ExportPXE_EnableFindPath_Note"),
                     Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -348,7 +348,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Check path when text chenged:" + ex.Message + ex.Source + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Check path when text chenged:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
 
@@ -412,7 +412,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 
@@ -432,7 +432,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
         /// <summary>

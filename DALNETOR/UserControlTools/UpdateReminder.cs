@@ -67,7 +67,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex) {
                 // The first failure skips every later step in this method.
-                Program.WriteLog(2, this.Name + "-> Load source:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Load source:" + ex.Message);
             }
         }
         /// <summary>
@@ -117,7 +117,7 @@ namespace DALNETOR.UserControlTools
                 }
             }
             catch (Exception ex) {
-                Program.WriteLog(2, this.Name + "-> Get the latest version information:" + ex.Message + ex.Source + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Get the latest version information:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
         /// <summary>
@@ -135,7 +135,7 @@ namespace DALNETOR.UserControlTools
                 linklbl_LatestVer.LinkArea = new LinkArea(LatestNum, linklbl_LatestVer.Text.Length - LatestNum);
             }
             catch (Exception ex) {
-                Program.WriteLog(2, this.Name + "-> Set link area:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Set link area:" + ex.Message);
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace DALNETOR.UserControlTools
                 this.Close();
             }
             catch (Exception ex) {
-                Program.WriteLog(2, this.Name + "-> Open the download network address:" + ex.Message + ex.Source + ex.StackTrace);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open the download network address:" + ex.Message + ex.Source + ex.StackTrace);
                 MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -174,7 +174,7 @@ namespace DALNETOR.UserControlTools
                 this.Close();
             }
             catch (Exception ex) {
-				Program.WriteLog(2, this.Name + "-> Open the download network address:" + ex.Message + ex.Source + ex.StackTrace);
+				Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Open the download network address:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DALNETOR.UserControlTools
                 if (old != null) old.Dispose();
             }
             catch (Exception ex) {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
         private void btn_Close_MouseLeave(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace DALNETOR.UserControlTools
                 if (old != null) old.Dispose();
             }
             catch (Exception ex) {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
     }

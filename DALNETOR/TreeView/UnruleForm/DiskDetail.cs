@@ -61,7 +61,7 @@ namespace TreeView.UnruleForm
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + er.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + er.Message);
             }
         }
 
