@@ -193,9 +193,7 @@ public class AxDCOcxLanravex:
         {
             throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckSelectedPathIsImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        // The control's result is converted to double for callers; the same pattern is used by
-        // GetComputerIDEX and IsNetEdition.
-        double returnValue = ((double)(this.ocx.CheckSelectedPathIsImage()));
+        double returnValue = this.ocx.CheckSelectedPathIsImage();
         return returnValue;
     }
     
@@ -205,7 +203,7 @@ public class AxDCOcxLanravex:
         {
             throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetComputerIDEX", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        double returnValue = ((double)(this.ocx.GetComputerIDEX(strComputerID, bSetID)));
+        double returnValue = this.ocx.GetComputerIDEX(strComputerID, bSetID);
         return returnValue;
     }
     
@@ -215,7 +213,7 @@ public class AxDCOcxLanravex:
         {
             throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsNetEdition", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        double returnValue = ((double)(this.ocx.IsNetEdition(dwServerEdition)));
+        double returnValue = this.ocx.IsNetEdition(dwServerEdition);
         return returnValue;
     }
     

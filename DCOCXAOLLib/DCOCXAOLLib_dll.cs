@@ -209,7 +209,7 @@ namespace DCOCXAOLLib
 
         public void Dispose()
         {
-            this.Finalize();
+            this.UnadviseAll();
             GC.SuppressFinalize(this);
         }
 
@@ -220,10 +220,10 @@ namespace DCOCXAOLLib
         private void Init()
         {
             Guid guid;
-            IConnectionPoint point2 = null;
+            IConnectionPoint connectionPoint = null;
             guid = new Guid(new byte[] { 0xec, 0xa0, 0x53, 0xd7, 0x2f, 0x3a, 0x11, 0x45, 0x8b, 4, 0x44, 0x98, 0xc9, 0x51, 0xad, 0xcd });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point2);
-            this.m_ConnectionPoint = (IConnectionPoint) point2;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

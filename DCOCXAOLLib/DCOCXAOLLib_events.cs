@@ -39,7 +39,7 @@ namespace DCOCXAOLLib
         /// <summary>
         /// Called by Dispose: unadvises every sink and releases the connection point.
         /// </summary>
-        private void Finalize()
+        private void UnadviseAll()
         {
             Monitor.Enter(this);
             try

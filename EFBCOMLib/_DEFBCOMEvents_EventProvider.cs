@@ -4,16 +4,16 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace EFBCOMLib {
-	internal sealed partial class _DEFBCOMEvents_EventProvider : IEfbComEventSource, IDisposable {
+	internal sealed class _DEFBCOMEvents_EventProvider : IEfbComEventSource, IDisposable {
 		private IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
 		private IConnectionPoint m_ConnectionPoint;
 
 		private void Init() {
-			IConnectionPoint temp = null;
+			IConnectionPoint connectionPoint = null;
 			Guid guid = new Guid(new byte[] { 199, 252, 60, 0x7a, 0x92, 0x9c, 0x1b, 0x47, 0x97, 0x2c, 0xb0, 0xda, 0xdb, 0x33, 0x8c, 0x73 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out temp);
-			m_ConnectionPoint = temp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -68,8 +68,27 @@ namespace EFBCOMLib {
 		}
 
 		public void Dispose() {
-			Finalize();
+			UnadviseAll();
 			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Called by Dispose: unadvises every sink and releases the connection point.
+		/// </summary>
+		private void UnadviseAll() {
+			lock (this)
+			{
+				try {
+					if (m_ConnectionPoint != null) {
+						foreach (EfbComEventSinkHelper helper in m_aEventSinkHelpers) {
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+						}
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+				}
+				catch (Exception) {
+				}
+			}
 		}
 	}
 }

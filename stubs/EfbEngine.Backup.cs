@@ -132,11 +132,11 @@ namespace EfbEngineStub
             foreach (XmlNode entry in job.SelectNodes("ExChangeFile/File"))
             {
                 string pattern = entry.InnerText.Trim();
-                bool path = pattern.Contains(@"\");
-                string regex = Regex.Escape(pattern).Replace(@"\*", path ? ".*" : @"[^\\]*").Replace(@"\?", @"[^\\]");
+                bool isPath = pattern.Contains(@"\");
+                string regex = Regex.Escape(pattern).Replace(@"\*", isPath ? ".*" : @"[^\\]*").Replace(@"\?", @"[^\\]");
                 if (pattern != "")
                 {
-                    patterns.Add(new Regex(path ? "^" + regex + (pattern.EndsWith(@"\") ? "" : "$") : @"(^|\\)" + regex + "$", RegexOptions.IgnoreCase));
+                    patterns.Add(new Regex(isPath ? "^" + regex + (pattern.EndsWith(@"\") ? "" : "$") : @"(^|\\)" + regex + "$", RegexOptions.IgnoreCase));
                 }
             }
             return delegate(string file) { return patterns.Exists(delegate(Regex pattern) { return pattern.IsMatch(file); }); };

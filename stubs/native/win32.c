@@ -1,7 +1,8 @@
 /* Stand-in for the Win32 functions the program imports from kernel32.dll (Program.cs) and shell32.dll
  * (RescoureControl): the INI profile API working on real INI files (backslashes in paths are
  * separators, names match without regard to case as on Windows), OutputDebugString (to stderr when
- * DALNETOR_DEBUG is set), the two process calls, and SHGetSpecialFolderPath for the Desktop.
+ * DALNETOR_DEBUG is set), GetUserDefaultLangID and SetProcessWorkingSetSize, and
+ * SHGetSpecialFolderPath for the Desktop.
  * App.config maps both DLLs to this library. */
 #include <stdio.h>
 #include <stdlib.h>
