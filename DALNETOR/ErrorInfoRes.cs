@@ -9,21 +9,21 @@ namespace DALNETOR
         /// Expects XML whose root has a dwErr child; a value of "0" returns an empty string without
         /// calling the engine.
         /// </summary>
-        public static string ErrorrInfoCode(string code)
+        public static string ErrorrInfoCode(string stringXml)
         {
 
-            XmlDocument doc2 = new XmlDocument();
-            doc2.LoadXml(code);
-            XmlNode rootNode2 = doc2.DocumentElement;
-            if (rootNode2.SelectSingleNode("dwErr").InnerText != "0")
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml(stringXml);
+            XmlNode root = xmlDoc.DocumentElement;
+            if (root.SelectSingleNode("dwErr").InnerText != "0")
             {
                 // Escaping keeps a code containing < or & from breaking the request sent as
                 // command 7.
-                string errorXml = LoadMain.efbComOcx.OpFuncIm("<EFB><cmd>7</cmd><dwErr>" + SecurityElement.Escape(rootNode2.SelectSingleNode("dwErr").InnerText.ToString()) + "</dwErr></EFB>").ToString();
+                string errorXml = LoadMain.efbComOcx.OpFuncIm("<EFB><cmd>7</cmd><dwErr>" + SecurityElement.Escape(root.SelectSingleNode("dwErr").InnerText) + "</dwErr></EFB>").ToString();
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(errorXml);
                 XmlNode rootNode = doc.DocumentElement;
-                return rootNode.SelectSingleNode("ErrMsg").InnerText.ToString();
+                return rootNode.SelectSingleNode("ErrMsg").InnerText;
             }
             else
             {
@@ -40,7 +40,7 @@ namespace DALNETOR
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(errorXml);
                 XmlNode rootNode = doc.DocumentElement;
-                return rootNode.SelectSingleNode("ErrMsg").InnerText.ToString();
+                return rootNode.SelectSingleNode("ErrMsg").InnerText;
             }
             else
             {

@@ -25,18 +25,18 @@ namespace DALNETOR
             if (node.SelectSingleNode("dwErr").InnerText != null && node.SelectSingleNode("dwErr").InnerText == "0")
             {
                 string strErrorMsg = string.Empty;
-                foreach (XmlNode n in node.SelectNodes("proj"))
+                foreach (XmlNode proj in node.SelectNodes("proj"))
                 {
-                    foreach (XmlNode nJobs in n.SelectNodes("Jobs"))
+                    foreach (XmlNode jobs in proj.SelectNodes("Jobs"))
                     {
                         GetTaskListPorj infor = new GetTaskListPorj();
-                        infor.ProjName = nJobs.SelectSingleNode("projName").InnerText;
-                        infor.JobNo = nJobs.SelectSingleNode("JobNo").InnerText;
-                        infor.Server = nJobs.SelectSingleNode("server").InnerText;
-                        infor.DestType = nJobs.SelectSingleNode("destType").InnerText;
-                        infor.DataPsw = nJobs.SelectSingleNode("DataPsw").InnerText;
-                        infor.IsSch = nJobs.SelectSingleNode("IsSch").InnerText;
-                        infor.Type = nJobs.SelectSingleNode("type").InnerText;
+                        infor.ProjName = jobs.SelectSingleNode("projName").InnerText;
+                        infor.JobNo = jobs.SelectSingleNode("JobNo").InnerText;
+                        infor.Server = jobs.SelectSingleNode("server").InnerText;
+                        infor.DestType = jobs.SelectSingleNode("destType").InnerText;
+                        infor.DataPsw = jobs.SelectSingleNode("DataPsw").InnerText;
+                        infor.IsSch = jobs.SelectSingleNode("IsSch").InnerText;
+                        infor.Type = jobs.SelectSingleNode("type").InnerText;
                         // Each job triggers a separate engine round trip; a failed detail call
                         // leaves infor.porj unset and is logged, but the job is still added to
                         // the list.
@@ -64,14 +64,12 @@ namespace DALNETOR
         /// <returns></returns>
         public PorjDetail GetPorjDetail(GetTaskListPorj porj, string strCompList, int server, out string strErrorMsg)
         {
-            AxEFBCOMLib.AxEFBCOM efbCom = LoadMain.efbComOcx;
-
             // The project name is wrapped in CDATA so characters such as < or & survive; a name
             // containing "]]>" would still break the request.
             string strXML = "<EFB><cmd>4</cmd><server>" + server + "</server><compList>" + strCompList +
                             "</compList><proj><![CDATA[" + porj.ProjName + "]]></proj><JobNo>" + porj.JobNo + "</JobNo><Path>1</Path><Filter>1</Filter></EFB>";
 
-            string xmlString = efbCom.Dispatch(4, strXML);
+            string xmlString = LoadMain.efbComOcx.Dispatch(4, strXML);
             XmlDocument xmlDoc = new XmlDocument();
             Program.DebugMsg("in----------->: job " + porj.JobNo, "", 0);
             xmlDoc.LoadXml(xmlString);
@@ -273,8 +271,7 @@ namespace DALNETOR
             }
             else
             {
-                string strErrorCode = ErrorInfoRes.ErrorrInfoCode(xmlString);
-                strErrorMsg = strErrorCode;
+                strErrorMsg = ErrorInfoRes.ErrorrInfoCode(xmlString);
                 return null;
             }
         }
@@ -339,8 +336,8 @@ namespace DALNETOR
             detail.PostBKWorkDirectory1 = "";
             detail.PostBKWorkArgument1 = "";
             detail.PostBKExeSetting1 = "";
-            // Scheme "1" with type "1" falls into the simple-schedule branch when no backup_scheme
-            // section is present.
+            // Scheme "1" with type "1" (a simple schedule) stays when the reply has no backup_scheme
+            // section.
             detail.Scheme = "1";
             detail.Type = "1";
             detail.Year ="";

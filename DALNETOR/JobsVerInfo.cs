@@ -34,14 +34,14 @@ namespace DALNETOR
             // all five child elements, or the same NullReferenceException follows.
             foreach (XmlNode node in root.SelectNodes("BackupVers"))
             {
-                foreach (XmlNode dis in node.SelectNodes("Vers"))
+                foreach (XmlNode version in node.SelectNodes("Vers"))
                 {
                     BackupVers ver = new BackupVers();
-                    ver.BackupNo1 = dis.SelectSingleNode("BackupNo").InnerText;
-                    ver.ImgNo1 = dis.SelectSingleNode("ImgNo").InnerText;
-                    ver.BackupTime1 = dis.SelectSingleNode("BackupTime").InnerText;
-                    ver.Volume1 = dis.SelectSingleNode("Volume").InnerText;
-                    ver.Path1 = dis.SelectSingleNode("Path").InnerText;
+                    ver.BackupNo1 = version.SelectSingleNode("BackupNo").InnerText;
+                    ver.ImgNo1 = version.SelectSingleNode("ImgNo").InnerText;
+                    ver.BackupTime1 = version.SelectSingleNode("BackupTime").InnerText;
+                    ver.Volume1 = version.SelectSingleNode("Volume").InnerText;
+                    ver.Path1 = version.SelectSingleNode("Path").InnerText;
                     bv.Add(ver);
                 }
             }

@@ -171,9 +171,9 @@ namespace DALNETOR
                     if (tResult == DialogResult.OK)
                     {
                         MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-                        string strTmp = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password[0].ToString())));
-                        strTmp = strTmp.Replace("-", "");
-                        if (strTmp == ProductRegUIPwd.ToString())
+                        string hash = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password[0].ToString())));
+                        hash = hash.Replace("-", "");
+                        if (hash == ProductRegUIPwd.ToString())
                         {
                             this.Visible = false;
                             main = new Main();

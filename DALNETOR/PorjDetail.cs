@@ -429,8 +429,7 @@ namespace DALNETOR
 
         /// <summary>
         /// This property has no suffix because its field starts with a lower-case letter, so the
-        /// names do not clash. The spelling must stay as it stands wherever the property is
-        /// referenced by name.
+        /// names do not clash.
         /// </summary>
         public String EmailBakcup
         {

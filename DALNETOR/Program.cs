@@ -137,11 +137,11 @@ namespace DALNETOR
         {
             if (arge.Length != 0)
             {
-                if (arge[0].ToString() == "-b")
+                if (arge[0] == "-b")
                 {
                     clickImagePath = arge[0].Trim();
                 }
-                else if (arge[0].ToString() == "-p")
+                else if (arge[0] == "-p")
                 {
                     clickImagePath = arge[0].Trim();
                 }
@@ -305,9 +305,8 @@ namespace DALNETOR
             }
             else
             {
-                long resout = Program.WritePrivateProfileString(section, key, value, Program.m_DMexePath + "Config\\Config.ini");
                 // The API returns nonzero on success.
-                if (0 != resout)
+                if (0 != Program.WritePrivateProfileString(section, key, value, Program.m_DMexePath + "Config\\Config.ini"))
                 {
                     ret = true;
                 }
@@ -370,15 +369,13 @@ namespace DALNETOR
             // Skipping one frame makes frame 0 the caller. Without debug symbols the file name is
             // null and the line is 0.
             System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(1, true);
-            string fileName = st.GetFrame(0).GetFileName();  // 当前栈顶的方法调用所在文件
-            return fileName;
+            return st.GetFrame(0).GetFileName();  // 当前栈顶的方法调用所在文件
         }
 
         public static int GetCurrentCodeLineNumber()
         {
             System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(1, true);
-            int lineNum = st.GetFrame(0).GetFileLineNumber();  // 当前堆栈顶的方法调用的行数
-            return lineNum;
+            return st.GetFrame(0).GetFileLineNumber();  // 当前堆栈顶的方法调用的行数
         }
 
         private static void CreateConfigFile()
@@ -434,8 +431,7 @@ namespace DALNETOR
             Process current = Process.GetCurrentProcess();
 
             DebugMsg(current.ProcessName, "", 0);
-            Process[] processes = Process.GetProcessesByName(current.ProcessName);
-            foreach (Process process in processes)
+            foreach (Process process in Process.GetProcessesByName(current.ProcessName))
             {
                 if (process.Id != current.Id)
                 {
