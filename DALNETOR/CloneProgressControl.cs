@@ -25,7 +25,7 @@ namespace DALNETOR
         public int falg = 0;
         Navigation nav = null;
         public int funfalg = 1;
-        string text = ".";
+        string progressDots = ".";
         public int runTiem = 0;
         private PorjDetail detail = null;
         private oneCallBack myCallBack = null;
@@ -113,7 +113,7 @@ namespace DALNETOR
                 pePross = 0;
                 BuildRERetruenCode = 0;
                 timer3.Start();
-                hThread = new Thread(new ThreadStart(getMessageEvpe));
+                hThread = new Thread(new ThreadStart(BuildPE));
                 hThread.IsBackground = true;
                 hThread.Name = "Main Pipe Thread";
                 hThread.Start();
@@ -141,7 +141,7 @@ namespace DALNETOR
             label3.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Path_Node"), detail.DestPath);
         }
 
-        private void getMessageEvpe()
+        private void BuildPE()
         {
             String szCpySrcDir = @"..\RecoveryManager";
             String szCpyDstDir = @"\app\recoveryManager";
@@ -189,7 +189,7 @@ namespace DALNETOR
                 CloneDrive();
                 lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute");
             }
-            if (CloneProgressControl.BuildRERetruenCode != uint.Parse("0"))
+            if (CloneProgressControl.BuildRERetruenCode != 0)
             {
                 timer3.Stop();
                 MessageLinks messageLinks = new MessageLinks();
@@ -220,8 +220,7 @@ namespace DALNETOR
                 // "0", command 51 with type 1 is sent before the backup starts. Failures here are
                 // only logged, so the backup still proceeds.
                 string str = LoadMain.efbComOcx.Dispatch(52, "<EFB><cmd>52</cmd></EFB>");
-                string errorInfo_ = ErrorInfoRes.ErrorrInfoCode(str);
-                if (errorInfo_ == "")
+                if (ErrorInfoRes.ErrorrInfoCode(str) == "")
                 {
                     try
                     {
@@ -230,8 +229,7 @@ namespace DALNETOR
                         XmlNode root = doc.DocumentElement;
                         if (root.SelectSingleNode("dwErr") != null && root.SelectSingleNode("dwErr").InnerText == "0")
                         {
-                            string type = root.SelectSingleNode("active").InnerText.ToString();
-                            if (type == "0")
+                            if (root.SelectSingleNode("active").InnerText == "0")
                                 LoadMain.efbComOcx.Dispatch(51, "<EFB><cmd>51</cmd><type>1</type></EFB>");
                         }
                     }
@@ -314,8 +312,7 @@ namespace DALNETOR
                                     // update is marshalled through Invoke.
                                     if (this.InvokeRequired)
                                     {
-                                        RequestUi method = new RequestUi(mainUiGO);
-                                        this.Invoke(method, new object[] { errorInfo });
+                                        this.Invoke(new RequestUi(mainUiGO), new object[] { errorInfo });
                                     }
                                     else
                                     {
@@ -327,12 +324,11 @@ namespace DALNETOR
                             {
                                 if (this.InvokeRequired)
                                 {
-                                    ClientDisconnect clientDisconnect = new ClientDisconnect(Disconnected);
-                                    this.Invoke(clientDisconnect, new object[] { e.szXML });
+                                    this.Invoke(new ShowProgressHandler(ShowProgress), new object[] { e.szXML });
                                 }
                                 else
                                 {
-                                    Disconnected(e.szXML);
+                                    ShowProgress(e.szXML);
                                 }
                             }
                         }
@@ -341,8 +337,7 @@ namespace DALNETOR
                     {
                         if (this.InvokeRequired)
                         {
-                            getMessageType m = new getMessageType(getMessageEv);
-                            this.Invoke(m, new object[] { e.szXML });
+                            this.Invoke(new getMessageType(getMessageEv), new object[] { e.szXML });
                         }
                         else
                             getMessageEv(e.szXML);
@@ -367,8 +362,7 @@ namespace DALNETOR
             if (xn.SelectSingleNode("Type").InnerText == "1")
             {
                 listBox1.Visible = true;
-                XmlNodeList list = xn.SelectNodes("error");
-                foreach (XmlNode n in list)
+                foreach (XmlNode n in xn.SelectNodes("error"))
                 {
                     // Unreadable files accumulate across messages, so label2 shows the running
                     // total, not the count in this message.
@@ -437,8 +431,8 @@ namespace DALNETOR
             timer2.Start();
         }
 
-        private delegate void ClientDisconnect(string strXml);
-        private void Disconnected(string strXml)
+        private delegate void ShowProgressHandler(string strXml);
+        private void ShowProgress(string strXml)
         {
             try
             {
@@ -498,10 +492,10 @@ namespace DALNETOR
                     label3.Visible = true;
                     // The trailing dots cycle from 1 to 7 characters to show activity between
                     // updates.
-                    if (text.Length > 6)
-                        text = ".";
+                    if (progressDots.Length > 6)
+                        progressDots = ".";
                     else
-                        text += ".";
+                        progressDots += ".";
 
                     if (xNode.SelectSingleNode("FileName").InnerText != "")
                     {
@@ -528,20 +522,18 @@ namespace DALNETOR
 
                     if (progressBar1.Value != 0)
                     {
-                        long sumTime;
                         // Remaining time is elapsed × 100 / percent − elapsed. For example, 120 s
                         // at 20% gives 600 s in total, so 480 s remain.
-                        sumTime = tickTime * 100 / progressBar1.Value;
-                        tickTime = sumTime - tickTime;
+                        tickTime = tickTime * 100 / progressBar1.Value - tickTime;
                     }
 
                     // TimeElapsed is in milliseconds. It is shown in minutes, and anything under
                     // 60 seconds is shown as 1.
-                    int nonTime = int.Parse(xNode.SelectSingleNode("TimeElapsed").InnerText) / 1000;
-                    if (nonTime < 60)
-                        nonTime = 1;
+                    int elapsedMinutes = int.Parse(xNode.SelectSingleNode("TimeElapsed").InnerText) / 1000;
+                    if (elapsedMinutes < 60)
+                        elapsedMinutes = 1;
                     else
-                        nonTime = nonTime / 60;
+                        elapsedMinutes = elapsedMinutes / 60;
 
                     // Below 4% the estimate is too noisy, so "calculating" is shown. From 4 to 7%
                     // each update stores the estimate in runTiem. Above 7% the shown value never
@@ -550,16 +542,15 @@ namespace DALNETOR
                         lbl_Time.Text = ReadXmlSource.ReadNodeString(1, "Backup_Calculating");
                     else if (progressBar1.Value > 7)
                     {
-                        long calc = tickTime / 60;
-                        if (int.Parse(calc.ToString()) > runTiem)
-                            lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), nonTime, runTiem.ToString()) + text;
+                        if (int.Parse((tickTime / 60).ToString()) > runTiem)
+                            lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), elapsedMinutes, runTiem.ToString()) + progressDots;
                         else
-                            lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), nonTime, (int.Parse((tickTime / 60).ToString()).ToString())) + text;
+                            lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), elapsedMinutes, (int.Parse((tickTime / 60).ToString()).ToString())) + progressDots;
                     }
                     else
                     {
                         runTiem = int.Parse((tickTime / 60).ToString());
-                        lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), nonTime, (runTiem.ToString())) + text;
+                        lbl_Time.Text = string.Format(ReadXmlSource.ReadNodeString(1, "Backup_Time_Node"), elapsedMinutes, (runTiem.ToString())) + progressDots;
                     }
 
                     long sum_G = (long.Parse(xNode.SelectSingleNode("TotalSize").InnerText));

@@ -279,9 +279,8 @@ namespace DALNETOR
 
         private void getMessageEv()
         {
-            string strMessage4 = "<EFB><cmd>34</cmd><compList></compList></EFB>";
             // ShowDialog blocks until the wait form has the service reply in StringXml.
-            var messageWait = new MessageLoadFormWait(strMessage4);
+            var messageWait = new MessageLoadFormWait("<EFB><cmd>34</cmd><compList></compList></EFB>");
             messageWait.ShowDialog();
             var xmldom = new XmlDocument();
             xmldom.LoadXml(messageWait.StringXml);
@@ -305,16 +304,15 @@ namespace DALNETOR
             }
             else
             {
-                strXml = messageWait.StringXml.ToString();
-                var xmlStr = new XmlDocument();
-                xmlStr.LoadXml(strXml);
-                XmlNode mXmlRoot = xmlStr.DocumentElement;
+                strXml = messageWait.StringXml;
+                var doc = new XmlDocument();
+                doc.LoadXml(strXml);
+                XmlNode mXmlRoot = doc.DocumentElement;
                 if (mXmlRoot.SelectSingleNode("dwErr").InnerText == "0")
                 {
                     if (mXmlRoot.SelectSingleNode("cmd").InnerText == "34")
                     {
-                        XmlNodeList lstRequest = mXmlRoot.SelectNodes("Disk");
-                        foreach (XmlNode elem in lstRequest)
+                        foreach (XmlNode elem in mXmlRoot.SelectNodes("Disk"))
                         {
                             // Only disks with a nonzero size and IsSystem other than "0" are
                             // drawn. Load_DiskManagement clears panel_Disk each time, so with
@@ -346,15 +344,14 @@ namespace DALNETOR
                     var messageWait_Disk = new MessageLoadFormWait(strDiskMsg);
                     messageWait_Disk.ShowDialog();
 
-                    var attributexmlDiskMsg = new XmlDocument();
-                    attributexmlDiskMsg.LoadXml(messageWait_Disk.StringXml);
-                    bool bl_Load_Disk2 = false;
-                    XmlNode nodelstDiskMsg = attributexmlDiskMsg.DocumentElement;
-                    if (nodelstDiskMsg.SelectSingleNode("dwErr").InnerText == "0" &&
-                        nodelstDiskMsg.SelectSingleNode("cmd").InnerText == "39")
+                    var diskMsgDoc = new XmlDocument();
+                    diskMsgDoc.LoadXml(messageWait_Disk.StringXml);
+                    bool defaultFound = false;
+                    XmlNode diskMsgRoot = diskMsgDoc.DocumentElement;
+                    if (diskMsgRoot.SelectSingleNode("dwErr").InnerText == "0" &&
+                        diskMsgRoot.SelectSingleNode("cmd").InnerText == "39")
                     {
-                        XmlNodeList lstRequest2 = nodelstDiskMsg.SelectNodes("Disk");
-                        foreach (XmlNode elem in lstRequest2)
+                        foreach (XmlNode elem in diskMsgRoot.SelectNodes("Disk"))
                         {
                             // Every entry with a non-empty default overwrites the fields, so the
                             // last such Disk in the reply wins. If dwErr is not "0" or cmd is not
@@ -366,10 +363,10 @@ namespace DALNETOR
                                 sourcePath = elem.SelectSingleNode("ID").InnerText;
                                 restoreType = 0;
                                 desPath = elem.SelectSingleNode("default").InnerText;
-                                bl_Load_Disk2 = true;
+                                defaultFound = true;
                             }
                         }
-                        if (!bl_Load_Disk2)
+                        if (!defaultFound)
                         {
                             CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Restroe_From_SelectDisk"),
                                 Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -391,16 +388,15 @@ namespace DALNETOR
                                                                    "</BackupNo></EFB>");
                     messageWait_Disk.ShowDialog();
 
-                    var attributexmlDiskMsg = new XmlDocument();
+                    var diskMsgDoc = new XmlDocument();
                     Program.DebugMsg(messageWait_Disk.StringXml, "", 0);
-                    attributexmlDiskMsg.LoadXml(messageWait_Disk.StringXml);
-                    bool bl_Load_Disk2 = false;
-                    XmlNode nodelstDiskMsg = attributexmlDiskMsg.DocumentElement;
-                    if (nodelstDiskMsg.SelectSingleNode("dwErr").InnerText == "0" &&
-                        nodelstDiskMsg.SelectSingleNode("cmd").InnerText == "40")
+                    diskMsgDoc.LoadXml(messageWait_Disk.StringXml);
+                    bool defaultFound = false;
+                    XmlNode diskMsgRoot = diskMsgDoc.DocumentElement;
+                    if (diskMsgRoot.SelectSingleNode("dwErr").InnerText == "0" &&
+                        diskMsgRoot.SelectSingleNode("cmd").InnerText == "40")
                     {
-                        XmlNodeList lstRequest2 = nodelstDiskMsg.SelectNodes("Volume");
-                        foreach (XmlNode elem in lstRequest2)
+                        foreach (XmlNode elem in diskMsgRoot.SelectNodes("Volume"))
                         {
                             // As with disks, the last Volume with a non-empty default wins. A
                             // reply with an error or another cmd shows the error and leaves
@@ -414,10 +410,10 @@ namespace DALNETOR
                                 sourcePath = elem.SelectSingleNode("Letter").InnerText;
                                 restoreType = 1;
                                 desPath = elem.SelectSingleNode("default").InnerText;
-                                bl_Load_Disk2 = true;
+                                defaultFound = true;
                             }
                         }
-                        if (!bl_Load_Disk2)
+                        if (!defaultFound)
                         {
                             CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Restroe_From_SelectDisk"),
                                 Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -691,8 +687,7 @@ namespace DALNETOR
             }
             catch (Exception)
             {
-                int len = 1;
-                Program.WriteLog(len, "Image lost:lost file " + Program.GetCurrentCodeFileName()+" lost line "+
+                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName()+" lost line "+
                                     Program.GetCurrentCodeLineNumber());
             }
         }
@@ -713,8 +708,7 @@ namespace DALNETOR
             }
             catch (Exception)
             {
-                int len = 1;
-                Program.WriteLog(len, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " +
+                Program.WriteLog(1, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " +
                                     Program.GetCurrentCodeLineNumber());
             }
         }

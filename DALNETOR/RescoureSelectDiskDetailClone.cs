@@ -29,7 +29,7 @@ namespace DALNETOR
 		private SplitContainer panlControl;
 		public PorjDetail detail = new PorjDetail();
 		private string strXml;
-		private int getPartition;
+		private int defaultDriveRead;
 		private System.ComponentModel.IContainer components;
 		private Label lbl_main;
 		private Label label5;
@@ -160,31 +160,31 @@ namespace DALNETOR
 				this.lbl_LastBakcup.Text = ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Btn_LastBackup_Note");
 				ErrorInfoRes.ErrorrInfoCode(value);
 			}
-			string text = "";
+			string driveReply = "";
 			// On the first call only, the engine's drive (cmd 61) replaces the drive that
 			// getJobDetail took from destPath, because getJobDetail runs above. Later calls keep
 			// the letter already in the label. If the engine returns "E", the label becomes
 			// "E:\SolveFen\OneClickBackupSystem.tbr" and DestPath becomes "E:\SolveFen\".
-			if (this.getPartition == 0)
+			if (this.defaultDriveRead == 0)
 			{
-				this.getPartition = 1;
-				text = LoadMain.efbComOcx.Dispatch(61u, "<EFB><cmd>61</cmd></EFB>");
-				XmlDocument xmlDocument2 = new XmlDocument();
-				xmlDocument2.LoadXml(text);
-				XmlNode documentElement2 = xmlDocument2.DocumentElement;
+				this.defaultDriveRead = 1;
+				driveReply = LoadMain.efbComOcx.Dispatch(61u, "<EFB><cmd>61</cmd></EFB>");
+				XmlDocument driveDocument = new XmlDocument();
+				driveDocument.LoadXml(driveReply);
+				XmlNode driveRoot = driveDocument.DocumentElement;
 				this.lbl_DestinationContent.ForeColor = SystemColors.ControlText;
 				this.lbl_DestinationContent.Font = new Font("Tahoma", 9f, FontStyle.Bold);
 				// Any Backtype other than "3", including one just loaded from the saved job such
 				// as "7", is rewritten to "4" here. Only partition mode survives this step.
 				if (this.detail.Backtype == "3")
 				{
-					this.lbl_DestinationContent.Text = documentElement2.SelectSingleNode("drive").InnerText + ":\\SolveFen\\OneClickBackupSystem.tbr";
+					this.lbl_DestinationContent.Text = driveRoot.SelectSingleNode("drive").InnerText + ":\\SolveFen\\OneClickBackupSystem.tbr";
 					this.detail.DestPath = this.lbl_DestinationContent.Text.Replace("OneClickBackupSystem.tbr", "");
 					this.detail.Backtype = "3";
 				}
 				else
 				{
-					this.lbl_DestinationContent.Text = documentElement2.SelectSingleNode("drive").InnerText + ":\\SolveFen\\OneClickBackupSystem.tbr";
+					this.lbl_DestinationContent.Text = driveRoot.SelectSingleNode("drive").InnerText + ":\\SolveFen\\OneClickBackupSystem.tbr";
 					this.detail.DestPath = this.lbl_DestinationContent.Text.Replace("OneClickBackupSystem.tbr", "");
 					this.detail.Backtype = "4";
 				}
@@ -277,14 +277,7 @@ namespace DALNETOR
 			{
 				// The label is the prefix text, then the interval formatted into the note text,
 				// then the date in parentheses, e.g. prefix + "... 12 ..." + "(" + date + ")".
-				this.lbl_LastBakcup.Text = string.Concat(new string[]
-				{
-					ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Btn_LastBackup"),
-					string.Format(ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Btn_LastBackup_Note_Date"), this.detail.BkInterval),
-					"(",
-					textNodeDetail.SelectSingleNode("LastBackup").InnerText,
-					")"
-				});
+				this.lbl_LastBakcup.Text = ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Btn_LastBackup") + string.Format(ReadXmlSource.ReadNodeString(1, "One_Click_Backup_Btn_LastBackup_Note_Date"), this.detail.BkInterval) + "(" + textNodeDetail.SelectSingleNode("LastBackup").InnerText + ")";
 			}
 			else
 			{
@@ -311,113 +304,113 @@ namespace DALNETOR
 			}
 			// These loops leave the defValue values when a section is absent. If a section
 			// repeats, the last one wins.
-			foreach (XmlNode xmlNode in textNodeDetail.SelectNodes("ftpsetting"))
+			foreach (XmlNode ftpsetting in textNodeDetail.SelectNodes("ftpsetting"))
 			{
-				this.detail.FtpServerAddr1 = xmlNode.SelectSingleNode("FtpServerAddr").InnerText;
-				this.detail.UploadUser1 = xmlNode.SelectSingleNode("UploadUser").InnerText;
-				this.detail.UploadPassword1 = xmlNode.SelectSingleNode("UploadPassword").InnerText;
+				this.detail.FtpServerAddr1 = ftpsetting.SelectSingleNode("FtpServerAddr").InnerText;
+				this.detail.UploadUser1 = ftpsetting.SelectSingleNode("UploadUser").InnerText;
+				this.detail.UploadPassword1 = ftpsetting.SelectSingleNode("UploadPassword").InnerText;
 				// An empty FTP address forces IsPASV to "1", whatever the reply says.
-				if (xmlNode.SelectSingleNode("FtpServerAddr").InnerText == string.Empty)
+				if (ftpsetting.SelectSingleNode("FtpServerAddr").InnerText == string.Empty)
 				{
 					this.detail.IsPASV1 = "1";
 				}
 				else
 				{
-					this.detail.IsPASV1 = xmlNode.SelectSingleNode("IsPASV").InnerText;
+					this.detail.IsPASV1 = ftpsetting.SelectSingleNode("IsPASV").InnerText;
 				}
-				this.detail.TimesOfRetry1 = xmlNode.SelectSingleNode("TimesOfRetry").InnerText;
-				this.detail.RetryDelay1 = xmlNode.SelectSingleNode("RetryDelay").InnerText;
-				this.detail.FtpServerPort1 = xmlNode.SelectSingleNode("FtpServerPort").InnerText;
+				this.detail.TimesOfRetry1 = ftpsetting.SelectSingleNode("TimesOfRetry").InnerText;
+				this.detail.RetryDelay1 = ftpsetting.SelectSingleNode("RetryDelay").InnerText;
+				this.detail.FtpServerPort1 = ftpsetting.SelectSingleNode("FtpServerPort").InnerText;
 			}
-			foreach (XmlNode xmlNode2 in textNodeDetail.SelectNodes("email"))
+			foreach (XmlNode email in textNodeDetail.SelectNodes("email"))
 			{
-				this.detail.EmailTitle1 = xmlNode2.SelectSingleNode("EmailTitle").InnerText;
-				this.detail.EmailSender1 = xmlNode2.SelectSingleNode("EmailSender").InnerText;
-				this.detail.EmailReceiver1 = xmlNode2.SelectSingleNode("EmailReceiver").InnerText;
-				this.detail.EmailServe1 = xmlNode2.SelectSingleNode("EmailServer").InnerText;
-				this.detail.EmailUserName1 = xmlNode2.SelectSingleNode("EmailUserName").InnerText;
-				this.detail.EmailPassword1 = xmlNode2.SelectSingleNode("EmailPassword").InnerText;
+				this.detail.EmailTitle1 = email.SelectSingleNode("EmailTitle").InnerText;
+				this.detail.EmailSender1 = email.SelectSingleNode("EmailSender").InnerText;
+				this.detail.EmailReceiver1 = email.SelectSingleNode("EmailReceiver").InnerText;
+				this.detail.EmailServe1 = email.SelectSingleNode("EmailServer").InnerText;
+				this.detail.EmailUserName1 = email.SelectSingleNode("EmailUserName").InnerText;
+				this.detail.EmailPassword1 = email.SelectSingleNode("EmailPassword").InnerText;
 				// A port of "0" is stored as "25".
-				if (xmlNode2.SelectSingleNode("EmailPort").InnerText == "0")
+				if (email.SelectSingleNode("EmailPort").InnerText == "0")
 				{
 					this.detail.EmailPort1 = "25";
 				}
 				else
 				{
-					this.detail.EmailPort1 = xmlNode2.SelectSingleNode("EmailPort").InnerText;
+					this.detail.EmailPort1 = email.SelectSingleNode("EmailPort").InnerText;
 				}
-				this.detail.SendBkSucc1 = xmlNode2.SelectSingleNode("SendBkSucc").InnerText;
-				this.detail.SendBkFailed1 = xmlNode2.SelectSingleNode("SendBkFailed").InnerText;
-				this.detail.UseSSL1 = xmlNode2.SelectSingleNode("UseSSL").InnerText;
-				this.detail.Auth1 = xmlNode2.SelectSingleNode("Auth").InnerText;
+				this.detail.SendBkSucc1 = email.SelectSingleNode("SendBkSucc").InnerText;
+				this.detail.SendBkFailed1 = email.SelectSingleNode("SendBkFailed").InnerText;
+				this.detail.UseSSL1 = email.SelectSingleNode("UseSSL").InnerText;
+				this.detail.Auth1 = email.SelectSingleNode("Auth").InnerText;
 			}
-			foreach (XmlNode xmlNode3 in textNodeDetail.SelectNodes("runscript"))
+			foreach (XmlNode runscript in textNodeDetail.SelectNodes("runscript"))
 			{
-				this.detail.PreBKCommand1 = xmlNode3.SelectSingleNode("PreBKCommand").InnerText;
-				this.detail.PreBKWorkDirectory1 = xmlNode3.SelectSingleNode("PreBKWorkDirectory").InnerText;
-				this.detail.PreBKExeSetting1 = xmlNode3.SelectSingleNode("PreBKExeSetting").InnerText;
-				this.detail.PreBKWorkArgument1 = xmlNode3.SelectSingleNode("PreBKWorkArgument").InnerText;
-				this.detail.PostBKCommand1 = xmlNode3.SelectSingleNode("PostBKCommand").InnerText;
-				this.detail.PostBKWorkDirectory1 = xmlNode3.SelectSingleNode("PostBKWorkDirectory").InnerText;
-				this.detail.PostBKWorkArgument1 = xmlNode3.SelectSingleNode("PostBKWorkArgument").InnerText;
-				this.detail.PostBKExeSetting1 = xmlNode3.SelectSingleNode("PostBKExeSetting").InnerText;
+				this.detail.PreBKCommand1 = runscript.SelectSingleNode("PreBKCommand").InnerText;
+				this.detail.PreBKWorkDirectory1 = runscript.SelectSingleNode("PreBKWorkDirectory").InnerText;
+				this.detail.PreBKExeSetting1 = runscript.SelectSingleNode("PreBKExeSetting").InnerText;
+				this.detail.PreBKWorkArgument1 = runscript.SelectSingleNode("PreBKWorkArgument").InnerText;
+				this.detail.PostBKCommand1 = runscript.SelectSingleNode("PostBKCommand").InnerText;
+				this.detail.PostBKWorkDirectory1 = runscript.SelectSingleNode("PostBKWorkDirectory").InnerText;
+				this.detail.PostBKWorkArgument1 = runscript.SelectSingleNode("PostBKWorkArgument").InnerText;
+				this.detail.PostBKExeSetting1 = runscript.SelectSingleNode("PostBKExeSetting").InnerText;
 			}
 			// Schemes "2" and "3" read only the other and cleanup_plan nodes. Every other scheme
 			// also reads simple, with its start time and intervals.
-			foreach (XmlNode xmlNode4 in textNodeDetail.SelectNodes("backup_scheme"))
+			foreach (XmlNode backup_scheme in textNodeDetail.SelectNodes("backup_scheme"))
 			{
-				this.detail.Scheme = xmlNode4.SelectSingleNode("scheme").InnerText;
+				this.detail.Scheme = backup_scheme.SelectSingleNode("scheme").InnerText;
 				if (this.detail.Scheme == "2" || this.detail.Scheme == "3")
 				{
-					foreach (XmlNode xmlNode9 in xmlNode4.SelectNodes("other"))
+					foreach (XmlNode other in backup_scheme.SelectNodes("other"))
 					{
-						this.detail.Run_missed = xmlNode9.SelectSingleNode("run_missed").InnerText;
-						foreach (XmlNode xmlNode10 in xmlNode9.SelectNodes("network_logon"))
+						this.detail.Run_missed = other.SelectSingleNode("run_missed").InnerText;
+						foreach (XmlNode network_logon in other.SelectNodes("network_logon"))
 						{
-							this.detail.Networkusername = xmlNode10.SelectSingleNode("username").InnerText;
-							this.detail.Networkpassword = xmlNode10.SelectSingleNode("password").InnerText;
+							this.detail.Networkusername = network_logon.SelectSingleNode("username").InnerText;
+							this.detail.Networkpassword = network_logon.SelectSingleNode("password").InnerText;
 						}
 					}
-					foreach (XmlNode xmlNode11 in xmlNode4.SelectNodes("cleanup_plan"))
+					foreach (XmlNode cleanup_plan in backup_scheme.SelectNodes("cleanup_plan"))
 					{
-						this.detail.Use_size = xmlNode11.SelectSingleNode("use_size").InnerText;
-						this.detail.Use_day = xmlNode11.SelectSingleNode("use_day").InnerText;
-						this.detail.Max_backup = xmlNode11.SelectSingleNode("max_backup").InnerText;
-						this.detail.Keep_backup = xmlNode11.SelectSingleNode("keep_backup").InnerText;
+						this.detail.Use_size = cleanup_plan.SelectSingleNode("use_size").InnerText;
+						this.detail.Use_day = cleanup_plan.SelectSingleNode("use_day").InnerText;
+						this.detail.Max_backup = cleanup_plan.SelectSingleNode("max_backup").InnerText;
+						this.detail.Keep_backup = cleanup_plan.SelectSingleNode("keep_backup").InnerText;
 					}
 					continue;
 				}
-				foreach (XmlNode xmlNode12 in xmlNode4.SelectNodes("simple"))
+				foreach (XmlNode simple in backup_scheme.SelectNodes("simple"))
 				{
-					this.detail.Type = xmlNode12.SelectSingleNode("type").InnerText;
-					foreach (XmlNode xmlNode13 in xmlNode12.SelectNodes("start"))
+					this.detail.Type = simple.SelectSingleNode("type").InnerText;
+					foreach (XmlNode start in simple.SelectNodes("start"))
 					{
-						this.detail.Year = xmlNode13.SelectSingleNode("year").InnerText;
-						this.detail.Month = xmlNode13.SelectSingleNode("month").InnerText;
-						this.detail.Day = xmlNode13.SelectSingleNode("day").InnerText;
-						this.detail.Hour = xmlNode13.SelectSingleNode("hour").InnerText;
-						this.detail.Minute = xmlNode13.SelectSingleNode("minute").InnerText;
+						this.detail.Year = start.SelectSingleNode("year").InnerText;
+						this.detail.Month = start.SelectSingleNode("month").InnerText;
+						this.detail.Day = start.SelectSingleNode("day").InnerText;
+						this.detail.Hour = start.SelectSingleNode("hour").InnerText;
+						this.detail.Minute = start.SelectSingleNode("minute").InnerText;
 					}
-					this.detail.Interval = xmlNode12.SelectSingleNode("interval").InnerText;
-					this.detail.Backupday = xmlNode12.SelectSingleNode("backupday").InnerText;
-					this.detail.Fullday = xmlNode12.SelectSingleNode("fullday").InnerText;
-					this.detail.Incrementday = xmlNode12.SelectSingleNode("incrementday").InnerText;
+					this.detail.Interval = simple.SelectSingleNode("interval").InnerText;
+					this.detail.Backupday = simple.SelectSingleNode("backupday").InnerText;
+					this.detail.Fullday = simple.SelectSingleNode("fullday").InnerText;
+					this.detail.Incrementday = simple.SelectSingleNode("incrementday").InnerText;
 				}
-				foreach (XmlNode xmlNode14 in xmlNode4.SelectNodes("other"))
+				foreach (XmlNode other in backup_scheme.SelectNodes("other"))
 				{
-					this.detail.Run_missed = xmlNode14.SelectSingleNode("run_missed").InnerText;
-					foreach (XmlNode xmlNode15 in xmlNode14.SelectNodes("network_logon"))
+					this.detail.Run_missed = other.SelectSingleNode("run_missed").InnerText;
+					foreach (XmlNode network_logon in other.SelectNodes("network_logon"))
 					{
-						this.detail.Networkusername = xmlNode15.SelectSingleNode("username").InnerText;
-						this.detail.Networkpassword = xmlNode15.SelectSingleNode("password").InnerText;
+						this.detail.Networkusername = network_logon.SelectSingleNode("username").InnerText;
+						this.detail.Networkpassword = network_logon.SelectSingleNode("password").InnerText;
 					}
 				}
-				foreach (XmlNode xmlNode16 in xmlNode4.SelectNodes("cleanup_plan"))
+				foreach (XmlNode cleanup_plan in backup_scheme.SelectNodes("cleanup_plan"))
 				{
-					this.detail.Use_size = xmlNode16.SelectSingleNode("use_size").InnerText;
-					this.detail.Use_day = xmlNode16.SelectSingleNode("use_day").InnerText;
-					this.detail.Max_backup = xmlNode16.SelectSingleNode("max_backup").InnerText;
-					this.detail.Keep_backup = xmlNode16.SelectSingleNode("keep_backup").InnerText;
+					this.detail.Use_size = cleanup_plan.SelectSingleNode("use_size").InnerText;
+					this.detail.Use_day = cleanup_plan.SelectSingleNode("use_day").InnerText;
+					this.detail.Max_backup = cleanup_plan.SelectSingleNode("max_backup").InnerText;
+					this.detail.Keep_backup = cleanup_plan.SelectSingleNode("keep_backup").InnerText;
 				}
 			}
 		}
@@ -426,8 +419,7 @@ namespace DALNETOR
 		/// </summary>
 		private void getDiskMsg(string diskID)
 		{
-			int volumeByID = this.GetVolumeByID(diskID);
-			SelectPartition selectPartition = new SelectPartition(this.strXml, diskID, volumeByID);
+			SelectPartition selectPartition = new SelectPartition(this.strXml, diskID, this.GetVolumeByID(diskID));
 			selectPartition.ShowDialog();
 		}
 		/// <summary>
@@ -443,27 +435,27 @@ namespace DALNETOR
 			XmlNode documentElement = xmlDocument.DocumentElement;
 			if (documentElement.SelectSingleNode("dwErr").InnerText != "0")
 			{
-				string text = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait.StringXml);
-				if (text != "")
+				string errorInfo = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait.StringXml);
+				if (errorInfo != "")
 				{
-					CYMessageBox.Show(text, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+					CYMessageBox.Show(errorInfo, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 				}
 				return;
 			}
 			// strXml must be cached before Load_DiskManagement, because GetVolumeByID parses it.
-			this.strXml = messageLoadFormWait.StringXml.ToString();
-			XmlDocument xmlDocument2 = new XmlDocument();
-			xmlDocument2.LoadXml(this.strXml);
-			XmlNode documentElement2 = xmlDocument2.DocumentElement;
-			if (documentElement2.SelectSingleNode("dwErr").InnerText == "0")
+			this.strXml = messageLoadFormWait.StringXml;
+			XmlDocument disksDocument = new XmlDocument();
+			disksDocument.LoadXml(this.strXml);
+			XmlNode disksRoot = disksDocument.DocumentElement;
+			if (disksRoot.SelectSingleNode("dwErr").InnerText == "0")
 			{
-				if (documentElement2.SelectSingleNode("cmd").InnerText == "34")
+				if (disksRoot.SelectSingleNode("cmd").InnerText == "34")
 				{
-					foreach (XmlNode xmlNode in documentElement2.SelectNodes("Disk"))
+					foreach (XmlNode diskNode in disksRoot.SelectNodes("Disk"))
 					{
-						if (xmlNode.SelectSingleNode("TotalSize").InnerText != "0" && xmlNode.SelectSingleNode("IsSystem").InnerText == "254")
+						if (diskNode.SelectSingleNode("TotalSize").InnerText != "0" && diskNode.SelectSingleNode("IsSystem").InnerText == "254")
 						{
-							this.Load_DiskManagement(xmlNode.SelectSingleNode("ID").InnerText);
+							this.Load_DiskManagement(diskNode.SelectSingleNode("ID").InnerText);
 						}
 					}
 					return;
@@ -478,8 +470,7 @@ namespace DALNETOR
 		{
 			if (base.InvokeRequired)
 			{
-				RescoureSelectDiskDetailClone.RequestUi method = new RescoureSelectDiskDetailClone.RequestUi(this.getDiskMsg);
-				base.Invoke(method, new object[]
+				base.Invoke(new RequestUi(this.getDiskMsg), new object[]
 				{
 					diskID
 				});
@@ -494,34 +485,30 @@ namespace DALNETOR
 		private int GetVolumeByID(string diskID)
 		{
 			int result = 0;
-			int result2;
 			try
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.LoadXml(this.strXml);
 				XmlNode documentElement = xmlDocument.DocumentElement;
-				foreach (XmlNode xmlNode in documentElement.SelectNodes("Disk"))
+				foreach (XmlNode diskNode in documentElement.SelectNodes("Disk"))
 				{
-					if (!(xmlNode.SelectSingleNode("ID").InnerText != diskID))
+					if (diskNode.SelectSingleNode("ID").InnerText == diskID)
 					{
-						foreach (XmlNode xmlNode2 in xmlNode.SelectNodes("Volume"))
+						foreach (XmlNode volNode in diskNode.SelectNodes("Volume"))
 						{
 							result++;
 						}
 					}
 				}
-				result2 = result;
 			}
 			catch (Exception ex)
 			{
 				Program.WriteLog(4, this.Name + "Get volume numver by disk id:debug " + ex.Message + ex.StackTrace);
-				result2 = result;
 			}
-			return result2;
+			return result;
 		}
 		private void link_BackupSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			new ArrayList();
 			AdvancedSettings advancedSettings = new AdvancedSettings(this.detail, 1);
 			// Only OK refreshes the source label, which follows the Backtype the dialog left in
 			// detail.
@@ -553,34 +540,34 @@ namespace DALNETOR
 			// through to job creation without the dynamic-disk check.
 			if (documentElement.SelectSingleNode("dwErr").InnerText != "0")
 			{
-				string text = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait.StringXml);
-				if (text != "")
+				string errorInfo = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait.StringXml);
+				if (errorInfo != "")
 				{
-					CYMessageBox.Show(text, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+					CYMessageBox.Show(errorInfo, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 					return;
 				}
 			}
 			else
 			{
-				bool flag = false;
-				this.strXml = messageLoadFormWait.StringXml.ToString();
-				XmlDocument xmlDocument2 = new XmlDocument();
-				xmlDocument2.LoadXml(this.strXml);
-				XmlNode documentElement2 = xmlDocument2.DocumentElement;
-				if (documentElement2.SelectSingleNode("dwErr").InnerText == "0" && documentElement2.SelectSingleNode("cmd").InnerText == "34")
+				bool hasDynamicDisk = false;
+				this.strXml = messageLoadFormWait.StringXml;
+				XmlDocument disksDocument = new XmlDocument();
+				disksDocument.LoadXml(this.strXml);
+				XmlNode disksRoot = disksDocument.DocumentElement;
+				if (disksRoot.SelectSingleNode("dwErr").InnerText == "0" && disksRoot.SelectSingleNode("cmd").InnerText == "34")
 				{
-					foreach (XmlNode xmlNode in documentElement2.SelectNodes("Disk"))
+					foreach (XmlNode diskNode in disksRoot.SelectNodes("Disk"))
 					{
-						if (xmlNode.SelectSingleNode("IsDyn").InnerText != "0")
+						if (diskNode.SelectSingleNode("IsDyn").InnerText != "0")
 						{
-							flag = true;
+							hasDynamicDisk = true;
 							break;
 						}
 					}
 				}
 				// A disk with IsDyn other than "0" forces partition mode after the user confirms.
 				// In OneFalgType "0" or "1" mode, MessageLinksFree opens and nothing is started.
-				if (flag)
+				if (hasDynamicDisk)
 				{
 					if (Program.OneFalgType != "0" && Program.OneFalgType != "1")
 					{
@@ -606,7 +593,7 @@ namespace DALNETOR
 			// is submitted directly without cmd 3 or a confirmation.
 			if (this.detail.CreateTime != "")
 			{
-				bool flag2 = false;
+				bool imageExists = false;
 				// Substring(0, 2) takes the drive and colon, e.g. "E:" gives
 				// "E:\SolveFen\OneClickBackupSystem". A missing folder makes GetFiles throw, which
 				// counts as "no existing image".
@@ -617,43 +604,41 @@ namespace DALNETOR
 					{
 						if (fileInfo.Extension.ToLower() == ".tbr")
 						{
-							flag2 = true;
+							imageExists = true;
 							break;
 						}
 					}
 				}
 				catch (Exception)
 				{
-					flag2 = false;
+					imageExists = false;
 				}
 				// The user must confirm before cmd 3 is sent and the job is recreated, either
 				// because an image file exists or because the OneFalgType mode always asks. Any
 				// other answer leaves the panel unchanged.
-				if (flag2 || Program.OneFalgType == "0" || Program.OneFalgType == "1")
+				if (imageExists || Program.OneFalgType == "0" || Program.OneFalgType == "1")
 				{
-					DialogResult dialogResult2 = CYMessageBox.Show(string.Format(ReadXmlSource.ReadNodeString(1, "One_Click_Backup_jobName_image"), this.detail.CreateTime), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
-					if (dialogResult2 == DialogResult.OK)
+					DialogResult dialogResult = CYMessageBox.Show(string.Format(ReadXmlSource.ReadNodeString(1, "One_Click_Backup_jobName_image"), this.detail.CreateTime), Main.porjTitle, CYMessageBox.CYButtons.ContinueCancel, CYMessageBox.CYIcon.Information);
+					if (dialogResult == DialogResult.OK)
 					{
-						MessageLoadFormWait messageLoadFormWait2 = new MessageLoadFormWait("<EFB><cmd>3</cmd><compList></compList><server>0</server><proj><![CDATA[OneClickBackupSystem]]></proj><JobNo></JobNo></EFB>");
-						messageLoadFormWait2.ShowDialog();
-						string text2 = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait2.StringXml);
-						if (text2 != "")
+						MessageLoadFormWait deleteWait = new MessageLoadFormWait("<EFB><cmd>3</cmd><compList></compList><server>0</server><proj><![CDATA[OneClickBackupSystem]]></proj><JobNo></JobNo></EFB>");
+						deleteWait.ShowDialog();
+						string deleteError = ErrorInfoRes.ErrorrInfoCode(deleteWait.StringXml);
+						if (deleteError != "")
 						{
-							CYMessageBox.Show(text2, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+							CYMessageBox.Show(deleteError, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 							return;
 						}
-						CreatePorjceXML createPorjceXML = new CreatePorjceXML();
-						string clientData = createPorjceXML.createXml(this.detail);
-						MessageLoadFormWait messageLoadFormWait3 = new MessageLoadFormWait(clientData);
-						messageLoadFormWait3.ShowDialog();
+						MessageLoadFormWait createWait = new MessageLoadFormWait(new CreatePorjceXML().createXml(this.detail));
+						createWait.ShowDialog();
 						// An empty reply leaves the user on this panel with no message. A
 						// non-empty reply with no error text swaps Panel2 to the progress view.
-						if (messageLoadFormWait3.StringXml != "")
+						if (createWait.StringXml != "")
 						{
-							string text3 = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait3.StringXml);
-							if (text3 != "")
+							string createError = ErrorInfoRes.ErrorrInfoCode(createWait.StringXml);
+							if (createError != "")
 							{
-								CYMessageBox.Show(text3, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+								CYMessageBox.Show(createError, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 								return;
 							}
 							this.panlControl.Panel2.Controls.Clear();
@@ -668,48 +653,44 @@ namespace DALNETOR
 				else
 				{
 					// In this branch the cmd 3 reply is not checked before the job is submitted.
-					MessageLoadFormWait messageLoadFormWait4 = new MessageLoadFormWait("<EFB><cmd>3</cmd><compList></compList><server>0</server><proj><![CDATA[OneClickBackupSystem]]></proj><JobNo></JobNo></EFB>");
-					messageLoadFormWait4.ShowDialog();
-					CreatePorjceXML createPorjceXML2 = new CreatePorjceXML();
-					string clientData2 = createPorjceXML2.createXml(this.detail);
-					MessageLoadFormWait messageLoadFormWait5 = new MessageLoadFormWait(clientData2);
-					messageLoadFormWait5.ShowDialog();
-					if (messageLoadFormWait5.StringXml != "")
+					MessageLoadFormWait deleteWait = new MessageLoadFormWait("<EFB><cmd>3</cmd><compList></compList><server>0</server><proj><![CDATA[OneClickBackupSystem]]></proj><JobNo></JobNo></EFB>");
+					deleteWait.ShowDialog();
+					MessageLoadFormWait createWait = new MessageLoadFormWait(new CreatePorjceXML().createXml(this.detail));
+					createWait.ShowDialog();
+					if (createWait.StringXml != "")
 					{
-						string text4 = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait5.StringXml);
-						if (text4 != "")
+						string createError = ErrorInfoRes.ErrorrInfoCode(createWait.StringXml);
+						if (createError != "")
 						{
-							CYMessageBox.Show(text4, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+							CYMessageBox.Show(createError, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 							return;
 						}
 						this.panlControl.Panel2.Controls.Clear();
-						CloneProgressControl cloneProgressControl2 = new CloneProgressControl(this.panlControl, this.detail);
-						cloneProgressControl2.Dock = DockStyle.Fill;
-						cloneProgressControl2.Location = new Point(0, 0);
-						this.panlControl.Panel2.Controls.Add(cloneProgressControl2);
+						CloneProgressControl cloneProgressControl = new CloneProgressControl(this.panlControl, this.detail);
+						cloneProgressControl.Dock = DockStyle.Fill;
+						cloneProgressControl.Location = new Point(0, 0);
+						this.panlControl.Panel2.Controls.Add(cloneProgressControl);
 						return;
 					}
 				}
 			}
 			else
 			{
-				CreatePorjceXML createPorjceXML3 = new CreatePorjceXML();
-				string clientData3 = createPorjceXML3.createXml(this.detail);
-				MessageLoadFormWait messageLoadFormWait6 = new MessageLoadFormWait(clientData3);
-				messageLoadFormWait6.ShowDialog();
-				if (messageLoadFormWait6.StringXml != "")
+				MessageLoadFormWait createWait = new MessageLoadFormWait(new CreatePorjceXML().createXml(this.detail));
+				createWait.ShowDialog();
+				if (createWait.StringXml != "")
 				{
-					string text5 = ErrorInfoRes.ErrorrInfoCode(messageLoadFormWait6.StringXml);
-					if (text5 != "")
+					string createError = ErrorInfoRes.ErrorrInfoCode(createWait.StringXml);
+					if (createError != "")
 					{
-						CYMessageBox.Show(text5, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+						CYMessageBox.Show(createError, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 						return;
 					}
 					this.panlControl.Panel2.Controls.Clear();
-					CloneProgressControl cloneProgressControl3 = new CloneProgressControl(this.panlControl, this.detail);
-					cloneProgressControl3.Dock = DockStyle.Fill;
-					cloneProgressControl3.Location = new Point(0, 0);
-					this.panlControl.Panel2.Controls.Add(cloneProgressControl3);
+					CloneProgressControl cloneProgressControl = new CloneProgressControl(this.panlControl, this.detail);
+					cloneProgressControl.Dock = DockStyle.Fill;
+					cloneProgressControl.Location = new Point(0, 0);
+					this.panlControl.Panel2.Controls.Add(cloneProgressControl);
 				}
 			}
 		}
@@ -855,7 +836,7 @@ namespace DALNETOR
 			((System.ComponentModel.ISupportInitialize)this.pictureBox6).BeginInit();
 			this.panel1.SuspendLayout();
 			base.SuspendLayout();
-			this.label5.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+			this.label5.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.label5.BackColor = Color.FromArgb(49, 101, 182);
 			this.label5.Location = new Point(9, 31);
 			this.label5.Name = "label5";

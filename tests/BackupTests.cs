@@ -167,7 +167,7 @@ namespace DALNETOR.Tests
             {
                 CloneProgressControl progress = new CloneProgressControl(new SplitContainer(), new PorjDetail());
                 typeof(CloneProgressControl).GetField("beginTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(progress, DateTime.Now.Ticks);
-                typeof(CloneProgressControl).GetMethod("Disconnected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(progress, new object[]
+                typeof(CloneProgressControl).GetMethod("ShowProgress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(progress, new object[]
                 {
                     "<EFB><cmd>9</cmd><dwErr>0</dwErr><Progress>5</Progress><JobStatusError>0</JobStatusError><FileName>C:\\Windows\\win.ini</FileName><TimeElapsed>60000</TimeElapsed><TotalSize>0</TotalSize></EFB>"
                 });
