@@ -44,7 +44,7 @@ namespace DALNETOR
         /// True when the last destination was the desktop and false after the network option was
         /// chosen. Ra2 uses it to return there when the overwrite prompt is cancelled.
         /// </summary>
-        private bool check=true;
+        private bool desktopChosen=true;
 
         public RescoureFileBrowser()
         {
@@ -72,7 +72,7 @@ namespace DALNETOR
         }
         private void RescoureFileBrowser_Load(object sender, EventArgs e)
         {
-            RescoureControl.SHGetSpecialFolderPath(IntPtr.Zero, desktop, 0x0000, 0);             //获取桌面
+            RescoureControl.SHGetSpecialFolderPath(IntPtr.Zero, desktop, (int)Environment.SpecialFolder.Desktop, 0);             //获取桌面
 
             //装载控件语言
             Load_Control_Source();
@@ -180,7 +180,7 @@ namespace DALNETOR
                 ChooseFolder.Enabled = true;
                 // Clearing here makes Next refuse to go on until ChooseFolder supplies a folder.
                 backupVerXml.DesNetPath1 = string.Empty;
-                check = false;
+                desktopChosen = false;
             }
             else
             {
@@ -220,7 +220,7 @@ namespace DALNETOR
                     // The path was not cleared on cancel, so going back to Ra1 keeps the desktop
                     // path. Setting Ra3 raises its CheckedChanged, which clears DesNetPath1, so a
                     // folder must be chosen again.
-                    if (check)
+                    if (desktopChosen)
                     {
                         Restore_EFB_File_Ra1.Checked = true;
                     }
@@ -239,12 +239,12 @@ namespace DALNETOR
 
         /// <summary>
         /// This handles Click, not CheckedChanged, so setting Ra1.Checked from code leaves
-        /// DesNetPath1 and check alone.
+        /// DesNetPath1 and desktopChosen alone.
         /// </summary>
         private void Restore_EFB_File_Ra1_Click(object sender, EventArgs e)
         {
             backupVerXml.DesNetPath1 = desktop.ToString();
-            check = true;
+            desktopChosen = true;
         }
 
         #endregion
@@ -273,12 +273,12 @@ namespace DALNETOR
 
                 // Success only when the dwErr text is exactly "0". Any other text is treated as an
                 // error, and the page stays open.
-                if (rootNode.SelectSingleNode("dwErr ").InnerText != ((uint)0).ToString())
+                if (rootNode.SelectSingleNode("dwErr ").InnerText != "0")
                 {
                     // Int64 in base 16 gives lowercase digits, padded to at least three, so the last
                     // three are compared with "11a". For example, dwErr 4008775962 is 0xeee1011a
                     // and shows the empty-selection note instead of the generic error text.
-                    string s = Convert.ToString(Convert.ToInt64(rootNode.SelectSingleNode("dwErr ").InnerText), 16).PadLeft(3, '0');          //错误编号的后三位  EEE10011  10A      
+                    string s = Convert.ToString(Convert.ToInt64(rootNode.SelectSingleNode("dwErr ").InnerText), 16).PadLeft(3, '0');
                     string errCode = s.Substring(s.Length - 3);
                     if (errCode == "11a")
                     {
@@ -343,11 +343,11 @@ namespace DALNETOR
         {
             // Next, Cancel and Previous all share this handler, so sender decides which button
             // changes. A missing image is logged and the button keeps its current image.
-            Button Btn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                Image old = Btn_Next.BackgroundImage;
-                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)
@@ -357,11 +357,11 @@ namespace DALNETOR
         }
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button Btn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                Image old = Btn_Next.BackgroundImage;
-                Btn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)

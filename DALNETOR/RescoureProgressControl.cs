@@ -85,12 +85,12 @@ namespace DALNETOR
             InitializeComponent();
         }
         /// tag页面点击进度条
-        public RescoureProgressControl(DevComponents.DotNetBar.TabControlPanel tabPanel, CreateBackupVersXml backupVerXml, BackupVers backupVers, List<GetTaskListPorj> list, int listIndex, int pageFlag)
+        public RescoureProgressControl(DevComponents.DotNetBar.TabControlPanel tabPanel, CreateBackupVersXml backupVerXml, BackupVers backupVers, List<GetTaskListPorj> list, int listIndex, int pageIndex)
         {
             this.tabPanel = tabPanel;
             this.list = list;
             this.listIndex = listIndex;
-            this.pageIndex = pageFlag;
+            this.pageIndex = pageIndex;
             this.backupVerXml = backupVerXml;
             this.backupVers = backupVers;
             InitializeComponent();
@@ -366,7 +366,7 @@ namespace DALNETOR
                     pePross = 0;
                     BuildRERetruenCode = 0;
                     timer3.Start();
-                    hThread = new Thread(getMessageEvpe);
+                    hThread = new Thread(BuildPE);
                     hThread.IsBackground = true;
                     hThread.Name = "Main Pipe Thread";
                     hThread.Start();
@@ -396,20 +396,20 @@ namespace DALNETOR
         /// <summary>
         /// 同步调用pecmd 函数
         /// </summary>
-        private void getMessageEvpe()
+        private void BuildPE()
         {
-            String path1 = "..\\RecoveryManager";
-            String path2 = "\\app\\recoveryManager";
-            string path3 = "c:\\sources\\FOne.wim";   //F1.wim路径
-            string path4 = "x:\\app\\recoveryManager\\RecoveryManager.exe";
+            String lpCpySrcDir = "..\\RecoveryManager";
+            String lpCpyDstDir = "\\app\\recoveryManager";
+            string lptszBootWimPath = "c:\\sources\\FOne.wim";   //F1.wim路径
+            string lpBootExePath = "x:\\app\\recoveryManager\\RecoveryManager.exe";
             // The delegate is kept in a field so it is not garbage collected while native code may
             // still call it during BuildRE.
             myCallBack = new oneCallBack(ProgressPE);
             // The native build runs with the working directory set to the DLL folder. The relative
-            // paths path1 and path2 are resolved against that folder. The directory is changed
+            // paths lpCpySrcDir and lpCpyDstDir are resolved against that folder. The directory is changed
             // back to ..\UI\ afterwards, but only if BuildRE returns normally.
             Directory.SetCurrentDirectory("..\\wifi_support\\");
-            BuildRERetruenCode = BuildRE(path1, path2, path3, path4, myCallBack);
+            BuildRERetruenCode = BuildRE(lpCpySrcDir, lpCpyDstDir, lptszBootWimPath, lpBootExePath, myCallBack);
             Directory.SetCurrentDirectory("..\\UI\\");            
         }
 
@@ -451,8 +451,8 @@ namespace DALNETOR
             if (BuildRERetruenCode != 0)
             {
                 timer3.Stop();
-                MessageForms.MessageLinks temp = new MessageForms.MessageLinks();
-                DialogResult Result = temp.ShowDialog();
+                MessageForms.MessageLinks messageLinks = new MessageForms.MessageLinks();
+                DialogResult Result = messageLinks.ShowDialog();
                 if (Result == DialogResult.OK)
                 {
                     panlControl.Parent.Controls["panel2"].Controls["menuStrip1"].Enabled = true;
@@ -486,9 +486,7 @@ namespace DALNETOR
             if (Program.registerInfo.ProductType == "2")
                 return;
 
-            GetBackupVers gbv = new GetBackupVers();
-            String temp = gbv.CreateRestoreXmlString(this.backupVerXml, this.backupVers);
-            MessageForms.MessageLoadFormWait wait = new MessageForms.MessageLoadFormWait(temp);
+            MessageForms.MessageLoadFormWait wait = new MessageForms.MessageLoadFormWait(new GetBackupVers().CreateRestoreXmlString(this.backupVerXml, this.backupVers));
             wait.ShowDialog();
             // An empty reply leaves everything as it is: the menu stays enabled and polling does
             // not start.
@@ -512,7 +510,7 @@ namespace DALNETOR
                         panlControl.Parent.Controls["panel2"].Controls["menuStrip1"].Enabled = false;
                     }
                     // Start time in ticks, used later as the base for the time-left estimate.
-                    this.beginTime = DateTime.Now.Ticks; //获取当前时间的总毫秒数
+                    this.beginTime = DateTime.Now.Ticks;
                     timer1.Start();
                 }
             }
@@ -565,7 +563,7 @@ namespace DALNETOR
                                     btn_cancel.Visible = false;
                                     btn_Finish.Visible = true;
                                     lbl_Time.Visible = false;
-                                    lbl_Por.Text = String.Format(ReadXmlSource.ReadNodeString(1, "Restore_RescoureProgressControl_FinishedContext"), rootNode.SelectSingleNode("proj").InnerText.ToString());
+                                    lbl_Por.Text = String.Format(ReadXmlSource.ReadNodeString(1, "Restore_RescoureProgressControl_FinishedContext"), rootNode.SelectSingleNode("proj").InnerText);
                                     // pageIndex 2 means the control is hosted from a tab page,
                                     // where main navigation is not changed.
                                     if (pageIndex != 2)//非TAG页面，修改状态
@@ -588,8 +586,7 @@ namespace DALNETOR
                                     // seconds stand in as the estimate.
                                     if (progressBar1.Value != 0)
                                     {
-                                        long iTime = leftTime * 100 / progressBar1.Value;
-                                        leftTime = iTime - leftTime;
+                                        leftTime = leftTime * 100 / progressBar1.Value - leftTime;
                                     }
 
                                     // Integer division floors to whole minutes, so anything under
@@ -701,14 +698,7 @@ namespace DALNETOR
             }
             catch (Exception ex)
             {
-                int x = 4;
-                String[] s = new String[5];
-                s[0] = this.Name;
-                s[1] = "-> efbComOcx get progress:";
-                s[2] = ex.Message;
-                s[3] = ex.Source;
-                s[4] = ex.StackTrace;
-                Program.WriteLog(x, string.Concat(s));
+                Program.WriteLog(4, this.Name + "-> efbComOcx get progress:" + ex.Message + ex.Source + ex.StackTrace);
             }
         }
         private void timer1_Tick(object sender, EventArgs e)

@@ -157,10 +157,8 @@ namespace DALNETOR.UserControlFormNavigation
                 bckupVerXml.Proj = arr[0].ToString();
                 bckupVerXml.UserName = arr[1].ToString();
                 bckupVerXml.Password = arr[2].ToString();
-                GetBackupVers BackTo = new GetBackupVers();
-                string Qxml = BackTo.CreateBackupVersXmlString(bckupVerXml);
                 // The wait dialog is modal. StringXml is read only after it closes.
-                MessageLoadFormWait LoadingMsg = new MessageLoadFormWait(Qxml);
+                MessageLoadFormWait LoadingMsg = new MessageLoadFormWait(new GetBackupVers().CreateBackupVersXmlString(bckupVerXml));
                 LoadingMsg.ShowDialog();
                 LoadingMsg.Dispose();
 
@@ -178,8 +176,7 @@ namespace DALNETOR.UserControlFormNavigation
 
                 else
                 {
-                    JobsVerInfo JobVer = new JobsVerInfo();
-                    PorjVerNo porjVer = JobVer.VerInfo(LoadingMsg.StringXml);
+                    PorjVerNo porjVer = new JobsVerInfo().VerInfo(LoadingMsg.StringXml);
                     bckupVerXml.PorjTypeData = porjVer.Type;//备份文件类型
                     // The old page is cleared before the new one is added, so Panel2 holds one
                     // page at a time.

@@ -77,20 +77,20 @@ namespace TreeView.UnruleForm
                 }
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(strXml);
-                XmlNode nodes = xmlDoc.DocumentElement;
-                string errNumber = nodes.SelectSingleNode("dwErr").InnerText.ToString();
+                XmlNode rootNode = xmlDoc.DocumentElement;
+                string errNumber = rootNode.SelectSingleNode("dwErr").InnerText;
                 // dwErr "0" means the description is usable. Otherwise ErrorInfoRes turns the XML
                 // into a message, which is shown only when it is not empty.
                 if (errNumber == "0")
                 {
-                    foreach (XmlNode nodeDisks in nodes.SelectNodes("Disk"))
+                    foreach (XmlNode diskNode in rootNode.SelectNodes("Disk"))
                     {
-                        if (nodeDisks.SelectSingleNode("ID").InnerText.ToString() != this.diskID)
+                        if (diskNode.SelectSingleNode("ID").InnerText != this.diskID)
                         {
                             continue;
                         }
                         this.lbl_DiskID.Text = DALNETOR.ReadXmlSource.ReadNodeString(1, "Restore_Disk") + " " + diskID;
-                        if (nodeDisks.SelectSingleNode("IsActive").InnerText.ToString() != "0")
+                        if (diskNode.SelectSingleNode("IsActive").InnerText != "0")
                         {
                             this.lbl_DiskState.Text = DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_OnlineContext");
                         }
@@ -98,16 +98,16 @@ namespace TreeView.UnruleForm
                         {
                             this.lbl_DiskState.Text = DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_NoMediaContext");
                         }
-                        if (nodeDisks.SelectSingleNode("IsDyn").InnerText.ToString() != "0")
+                        if (diskNode.SelectSingleNode("IsDyn").InnerText != "0")
                             this.lbl_DiskType.Text = DALNETOR.ReadXmlSource.ReadNodeString(1, "Baskcup_Dynamic_Volume");
                         // X position of the next volume box, starting at 0 for each matched disk.
-                        int i = 0;
+                        int volumeX = 0;
 
                         // A TotalSize of "0" clears the size and draws no volume boxes.
-                        if (nodeDisks.SelectSingleNode("TotalSize").InnerText.ToString() != "0")
+                        if (diskNode.SelectSingleNode("TotalSize").InnerText != "0")
                         {
-                            this.lbl_DiskSize.Text =nodeDisks.SelectSingleNode("TotalSize").InnerText.ToString();
-                            foreach (XmlNode diskVolum in nodeDisks.SelectNodes("Volume"))
+                            this.lbl_DiskSize.Text =diskNode.SelectSingleNode("TotalSize").InnerText;
+                            foreach (XmlNode diskVolum in diskNode.SelectNodes("Volume"))
                             {
                                 PanelEx VolumSpace = new PanelEx();
                                 PanelEx panel2 = new PanelEx();
@@ -121,7 +121,7 @@ namespace TreeView.UnruleForm
                                     | AnchorStyles.Right)));
                                 VolumSpace.BorderStyle = BorderStyle.FixedSingle;
                                 VolumSpace.Controls.Add(panel2);
-                                VolumSpace.Location = new System.Drawing.Point(i, 0);
+                                VolumSpace.Location = new System.Drawing.Point(volumeX, 0);
                                 VolumSpace.Name = "panel1";
                                 // Integer width shared by volumeNum boxes, plus 10 px to cover the
                                 // 3 px overlaps. For example, container 526 with three volumes
@@ -130,7 +130,7 @@ namespace TreeView.UnruleForm
                                 VolumSpace.TabIndex = 1;
                                 // Each box starts 3 px before the previous one ends so their
                                 // borders overlap. For 178 px boxes, x is 0, 175, 350.
-                                i = i + VolumSpace.Width - 3;
+                                volumeX = volumeX + VolumSpace.Width - 3;
                                 // Only the 15 px strip above panel2 shows this colour, which marks
                                 // system volumes black.
                                 if (diskVolum.SelectSingleNode("IsSystem").InnerText != "0")
@@ -205,47 +205,47 @@ namespace TreeView.UnruleForm
                                 // Sizes are brought to GB and rounded to two places: "512M"
                                 // becomes 0.5 and "2T" becomes 2048. Any other suffix keeps the
                                 // number as is.
-                                if (diskVolum.SelectSingleNode("TotalSize").InnerText.ToString().EndsWith("M"))
+                                if (diskVolum.SelectSingleNode("TotalSize").InnerText.EndsWith("M"))
                                 {
                                     VolumSpaceTotal = System.Convert.ToSingle(Math.Round(VolumSpaceTotal / 1024f, 2));
                                 }
-                                else if (diskVolum.SelectSingleNode("TotalSize").InnerText.ToString().EndsWith("T"))
+                                else if (diskVolum.SelectSingleNode("TotalSize").InnerText.EndsWith("T"))
                                 {
                                     VolumSpaceTotal = System.Convert.ToSingle(Math.Round(VolumSpaceTotal * 1024f, 2));
                                 }
                                 // A DataSize of exactly "0" has no suffix to cut, so used space
                                 // stays 0 and the bar is empty.
-                                if (diskVolum.SelectSingleNode("DataSize").InnerText.ToString() != "0")
+                                if (diskVolum.SelectSingleNode("DataSize").InnerText != "0")
                                 {
                                     UseVolumSpace = System.Convert.ToSingle(diskVolum.SelectSingleNode("DataSize").InnerText.Trim().Substring(0, diskVolum.SelectSingleNode("DataSize").InnerText.Trim().Length - 1).Trim(), Main.culture);
-                                    if (diskVolum.SelectSingleNode("DataSize").InnerText.ToString().EndsWith("M"))
+                                    if (diskVolum.SelectSingleNode("DataSize").InnerText.EndsWith("M"))
                                     {
                                         UseVolumSpace = System.Convert.ToSingle(Math.Round(UseVolumSpace / 1024f, 2));
                                     }
-                                    else if (diskVolum.SelectSingleNode("DataSize").InnerText.ToString().EndsWith("T"))
+                                    else if (diskVolum.SelectSingleNode("DataSize").InnerText.EndsWith("T"))
                                     {
                                         UseVolumSpace = System.Convert.ToSingle(Math.Round(UseVolumSpace * 1024f, 2));
                                     }
                                 }
                                 // Letter "0" marks a volume without a drive letter, which gets the
                                 // reserved-partition text instead.
-                                if (diskVolum.SelectSingleNode("Letter").InnerText.ToString() != "0")
+                                if (diskVolum.SelectSingleNode("Letter").InnerText != "0")
                                 {
-                                    lbl_Name.Text = "("+diskVolum.SelectSingleNode("Letter").InnerText.ToString()+":)";
+                                    lbl_Name.Text = "("+diskVolum.SelectSingleNode("Letter").InnerText+":)";
                                 }
                                 else
                                 {
                                     lbl_Name.Text = DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_SystemRetain");
                                 }
-                                lbl_Total.Text = diskVolum.SelectSingleNode("TotalSize").InnerText.ToString() + " " + diskVolum.SelectSingleNode("FsType").InnerText.ToString();
+                                lbl_Total.Text = diskVolum.SelectSingleNode("TotalSize").InnerText + " " + diskVolum.SelectSingleNode("FsType").InnerText;
                                 // The raw DataSize text, suffix included, is the first format
                                 // argument.
-                                lbl_Use.Text = string.Format(DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_SystemPartition"), diskVolum.SelectSingleNode("DataSize").InnerText.ToString());
+                                lbl_Use.Text = string.Format(DALNETOR.ReadXmlSource.ReadNodeString(1, "DiskManagement_SystemPartition"), diskVolum.SelectSingleNode("DataSize").InnerText);
                                 // Pixels per GB of the bar, 10 px narrower than panel2. For
                                 // example, width 178 and 100 GB total give 1.68, so 25 GB used
                                 // gives 42.
-                                float preWidth = System.Convert.ToSingle(panel2.Width - 10) / VolumSpaceTotal;
-                                panel3.Width = System.Convert.ToInt32(panel2.Width - 10);
+                                float preWidth = (panel2.Width - 10) / VolumSpaceTotal;
+                                panel3.Width = panel2.Width - 10;
                                 pictureBox1.Width = System.Convert.ToInt32(preWidth*UseVolumSpace);
                             }
                         }
