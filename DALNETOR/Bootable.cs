@@ -130,10 +130,7 @@ namespace DALNETOR
                 else
                 { serverId = 0; }
 
-                //EFB string
-                string EFBStr = "<EFB><cmd>43</cmd><compList></compList><server>" + serverId + "</server></EFB>";
-
-                MessageForms.MessageLoadFormWait MsgLoad = new MessageForms.MessageLoadFormWait(EFBStr);
+                MessageForms.MessageLoadFormWait MsgLoad = new MessageForms.MessageLoadFormWait("<EFB><cmd>43</cmd><compList></compList><server>" + serverId + "</server></EFB>");
                 MsgLoad.ShowDialog();
 
                 //Error info
@@ -145,7 +142,6 @@ namespace DALNETOR
                 {
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.LoadXml(MsgLoad.StringXml);
-                    XmlNode xmlnode = xmldoc.DocumentElement;
 
                     lbl_Description.Text = ReadXmlSource.ReadNodeString(1, "CreateBootable_Description_Context_64");
                 }
@@ -154,9 +150,7 @@ namespace DALNETOR
                     Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Command error:" + strExeInfoCode);
                 }
 
-                //EFB string
-                string EFBUEFI = "<EFB><cmd>107</cmd></EFB>";
-                MessageForms.MessageLoadFormWait MsgLoaduefi = new MessageForms.MessageLoadFormWait(EFBUEFI);
+                MessageForms.MessageLoadFormWait MsgLoaduefi = new MessageForms.MessageLoadFormWait("<EFB><cmd>107</cmd></EFB>");
                 MsgLoaduefi.ShowDialog();
 
                 //Error info
@@ -169,7 +163,7 @@ namespace DALNETOR
                     XmlNode xmlnode = xmldoc.DocumentElement;
 
                     // A missing "uefi" node throws here and is only logged by the catch below.
-                    if (xmlnode.SelectSingleNode("uefi").InnerText.ToString() == "0")
+                    if (xmlnode.SelectSingleNode("uefi").InnerText == "0")
                     {
                         // A "uefi" value of "0" only shows an error; the page stays usable.
                         CYMessageBox.Show(ReadXmlSource.ReadNodeString(1, "Boot_MBR_IsMsg"), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -207,14 +201,14 @@ namespace DALNETOR
                     comboBox3.Items.Clear();
                     // Only item nodes under each usbdevice node are read; a missing name, diskno
                     // or type node throws and is logged by the catch below.
-                    foreach (XmlNode nodeitem in xmlnode.SelectNodes("usbdevice"))
+                    foreach (XmlNode usbDevice in xmlnode.SelectNodes("usbdevice"))
                     {
-                        foreach (XmlNode items in nodeitem.SelectNodes("item"))
+                        foreach (XmlNode item in usbDevice.SelectNodes("item"))
                         {
                             DVDorUsb obj = new DVDorUsb();
-                            obj.Name = items.SelectSingleNode("name").InnerText;
-                            obj.Diskno = items.SelectSingleNode("diskno").InnerText;
-                            obj.Type = items.SelectSingleNode("type").InnerText;
+                            obj.Name = item.SelectSingleNode("name").InnerText;
+                            obj.Diskno = item.SelectSingleNode("diskno").InnerText;
+                            obj.Type = item.SelectSingleNode("type").InnerText;
                             comboBox3.Items.Add(obj.Name);
                             DvdorUsbList.Add(obj);
 
@@ -263,14 +257,14 @@ namespace DALNETOR
                     XmlNode xmlnode = xmldoc.DocumentElement;
                     // Only the combo box is cleared here; DvdorUsbList is emptied by the caller.
                     comboBox2.Items.Clear();
-                            foreach (XmlNode items in xmlnode.SelectNodes("disc"))
+                            foreach (XmlNode disc in xmlnode.SelectNodes("disc"))
                             {
                                 DVDorUsb obj = new DVDorUsb();
                                 // A missing ID, letter or name node throws and is logged by the
                                 // catch below.
-                                obj.ID = items.SelectSingleNode("ID").InnerText.ToString();
-                                obj.Letter = items.SelectSingleNode("letter").InnerText.ToString();
-                                obj.CDName = items.SelectSingleNode("name").InnerText.ToString();
+                                obj.ID = disc.SelectSingleNode("ID").InnerText;
+                                obj.Letter = disc.SelectSingleNode("letter").InnerText;
+                                obj.CDName = disc.SelectSingleNode("name").InnerText;
                                 comboBox2.Items.Add(obj.Letter);
                                 DvdorUsbList.Add(obj);
                             }
@@ -437,8 +431,7 @@ namespace DALNETOR
                         CYMessageBox.Show(string.Format(ReadXmlSource.ReadNodeString(1, "Bootable_PathNotExist_Note"), txt_Drivers.Text), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                         return;
                     }
-                    DirectoryInfo driver = new DirectoryInfo(txt_Drivers.Text);
-                    drivefolderName = driver.Name;
+                    drivefolderName = new DirectoryInfo(txt_Drivers.Text).Name;
                     // A drive root keeps its colon in the name, e.g. "E:\" gives "E", so the
                     // folder made inside the image never holds a colon.
                     if (drivefolderName.Contains(":"))
@@ -454,8 +447,7 @@ namespace DALNETOR
                         CYMessageBox.Show(string.Format(ReadXmlSource.ReadNodeString(1, "Bootable_PathNotExist_Note"), txt_Softwares.Text), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                         return;
                     }
-                    DirectoryInfo softs = new DirectoryInfo(txt_Softwares.Text);
-                    softfolderName = softs.Name;
+                    softfolderName = new DirectoryInfo(txt_Softwares.Text).Name;
                     if (softfolderName.Contains(":"))
                     {
                         softfolderName = softfolderName.Substring(0, softfolderName.IndexOf(":"));
@@ -487,13 +479,11 @@ namespace DALNETOR
                     string StartupSourcesPath = Environment.SystemDirectory;
                     // Keeps only the drive root of the system folder, e.g. "C:\Windows\system32"
                     // gives index 3 and so "C:\Sources".
-                    int index = StartupSourcesPath.IndexOf("\\") + 1;
-                    StartupSourcesPath = StartupSourcesPath.Substring(0, index) + "Sources";
+                    StartupSourcesPath = StartupSourcesPath.Substring(0, StartupSourcesPath.IndexOf("\\") + 1) + "Sources";
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     // Cuts the install folder before its last "UI", e.g. "D:\App\UI\" becomes
                     // "D:\App\EFB\Boot\Sources".
-                    int index2 = path.LastIndexOf("UI");
-                    path = path.Substring(0, index2) + "EFB\\Boot\\Sources";
+                    path = path.Substring(0, path.LastIndexOf("UI")) + "EFB\\Boot\\Sources";
 
                     BootableCopyFile copydialog = new BootableCopyFile(StartupSourcesPath, path);
                     copydialog.StrTitle = ReadXmlSource.ReadNodeString(1, "Bootable_InitializationWimFile");
@@ -575,9 +565,9 @@ namespace DALNETOR
                     {
                         // Programs go to Program Files (x86)\<folder name> inside the mounted
                         // folder.
-                        BootableCopyFile copydialoga = new BootableCopyFile(txt_Softwares.Text, strTemp + @"\Program Files (x86)\" + softFolderName);
-                        copydialoga.StrTitle = ReadXmlSource.ReadNodeString(1, "Bootable_AddsoftsFile_Title");
-                        copydialoga.ShowDialog();
+                        BootableCopyFile softCopyDialog = new BootableCopyFile(txt_Softwares.Text, strTemp + @"\Program Files (x86)\" + softFolderName);
+                        softCopyDialog.StrTitle = ReadXmlSource.ReadNodeString(1, "Bootable_AddsoftsFile_Title");
+                        softCopyDialog.ShowDialog();
                     }
                 }
 
@@ -597,9 +587,9 @@ namespace DALNETOR
                 if (softFolderName != "")
                 {
                     // Programs go to Program Files (x86)\<folder name> inside the mounted folder.
-                    BootableCopyFile copydialoga = new BootableCopyFile(txt_Softwares.Text, strTemp + @"\Program Files (x86)\" + softFolderName);
-                    copydialoga.StrTitle = ReadXmlSource.ReadNodeString(1, "Bootable_AddsoftsFile_Title");
-                    copydialoga.ShowDialog();
+                    BootableCopyFile softCopyDialog = new BootableCopyFile(txt_Softwares.Text, strTemp + @"\Program Files (x86)\" + softFolderName);
+                    softCopyDialog.StrTitle = ReadXmlSource.ReadNodeString(1, "Bootable_AddsoftsFile_Title");
+                    softCopyDialog.ShowDialog();
                 }
             }
 
@@ -633,7 +623,7 @@ namespace DALNETOR
         }
 
         /// <summary>
-        /// Begin Create by Mediacontrol to display burn ui
+        /// Shows BootableProgressControl for the chosen drive to start the burn
         /// </summary>
         private void BeginCreateBootable()
         {

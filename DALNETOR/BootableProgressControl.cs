@@ -54,9 +54,9 @@ namespace DALNETOR
         {
             Load_Control_Source();
             //判断启动盘还是pe环境制作
-            string a = LoadMain.efbComOcx.Dispatch((uint)103, "<EFB><cmd>103</cmd></EFB>");
+            string xml = LoadMain.efbComOcx.Dispatch(103, "<EFB><cmd>103</cmd></EFB>");
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(a);
+            xmlDoc.LoadXml(xml);
             XmlNode root = xmlDoc.DocumentElement;
             LoadMain.isPE = root.SelectSingleNode("dwErr").InnerText;
             // A nonzero dwErr from command 103 means the recovery environment image must be built
@@ -67,7 +67,7 @@ namespace DALNETOR
                 pePross = 0;
                 BuildRERetruenCode = 0;
                 timer3.Start();
-                hThread = new Thread(new ThreadStart(getMessageEvpe));
+                hThread = new Thread(new ThreadStart(BuildPE));
 
                 hThread.IsBackground = true;
                 hThread.Name = "Main Pipe Thread";
@@ -92,7 +92,6 @@ namespace DALNETOR
             // the finish path turn it back on.
             panlControl.Panel1.Enabled = false;
             Main.runAppliction = false;
-            Main.runAppliction = false;
             lbl_main.Text = ReadXmlSource.ReadNodeString(1, "Startup_Disk_Title");
             btn_cancel.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
             lbl_Por.Text = ReadXmlSource.ReadNodeString(2, "LessThanOneMinute");
@@ -102,7 +101,7 @@ namespace DALNETOR
         /// <summary>
         /// 制作启动盘
         /// </summary>
-        private void getMessageEvpe()
+        private void BuildPE()
         {
             string lpCpySrcDir = @"..\RecoveryManager";
             string lpCpyDstDir = "\\app\\recoveryManager";
@@ -302,8 +301,7 @@ namespace DALNETOR
                                     // avoids dividing by zero.
                                     if (progressBar1.Value != 0)
                                     {
-                                        long endABC = ends * 100 / progressBar1.Value;
-                                        ends = endABC - ends;
+                                        ends = ends * 100 / progressBar1.Value - ends;
                                     }
                                     // Any estimate below 60 s is shown as 1 minute, never 0.
                                     if (int.Parse((((ends) / 60)).ToString()) < 1)//秒
@@ -579,13 +577,13 @@ namespace DALNETOR
 
         private void Btn_Next_MouseEnter(object sender, EventArgs e)
         {
-            Button _Button = sender as Button;
+            Button btn = sender as Button;
             try
             {
                 // Hover images are loaded from disk on every mouse enter, and a missing file is
                 // only logged.
-                Image old = _Button.BackgroundImage;
-                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)
@@ -596,11 +594,11 @@ namespace DALNETOR
 
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button _Button = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                Image old = _Button.BackgroundImage;
-                _Button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)
