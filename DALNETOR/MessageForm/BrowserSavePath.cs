@@ -71,8 +71,8 @@ namespace DALNETOR.MessageForm
         }
         private void BrowserSavePath_Shown(object sender, EventArgs e)
         {
-            // Attached in Shown, so control initialization starts on a worker thread only after
-            // the dialog is first displayed.
+            // Attached in Shown, so control initialization starts only after the dialog is first
+            // displayed; the worker hands it to the UI thread.
             this.backgroundWorker_Initialize.DoWork += new DoWorkEventHandler(backgroundWorker_Initialize_DoWork);
             this.backgroundWorker_Initialize.RunWorkerAsync();
         }
@@ -239,13 +239,13 @@ namespace DALNETOR.MessageForm
                     }
                 }
             }
-            catch (Exception oc)
+            catch (Exception ex)
             {
                 // A reply lacking a Ret, pathType or ntfs node makes SelectSingleNode return null,
                 // and the resulting exception lands here. It is logged and shown, and the dialog
                 // stays open.
-                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Check path error with:" + oc.Message + oc.StackTrace);
-                MessageBox.Show(oc.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Check path error with:" + ex.Message + ex.StackTrace);
+                MessageBox.Show(ex.Message, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -305,9 +305,9 @@ namespace DALNETOR.MessageForm
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Hover.png");
                 if (old != null) old.Dispose();
             }
-            catch (Exception ot)
+            catch (Exception ex)
             {
-                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ot.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
         /// <summary>
@@ -324,9 +324,9 @@ namespace DALNETOR.MessageForm
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image/imageMain/" + "ButtonBG_Normal.png");
                 if (old != null) old.Dispose();
             }
-            catch (Exception ot)
+            catch (Exception ex)
             {
-                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ot.Message);
+                Program.WriteLog(Program.TraceLevel.Error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 

@@ -11,7 +11,7 @@ namespace DALNETOR.MessageForms
     /// </summary>
     public class FileExclusionsAdd : Form
     {
-        ArrayList stringAdd;
+        ArrayList exclusions;
 
         /// <summary>
         /// 界面控件
@@ -41,10 +41,10 @@ namespace DALNETOR.MessageForms
         /// <summary>
         /// The list is kept by reference and is only written to when OK is clicked.
         /// </summary>
-        public FileExclusionsAdd(ArrayList stringAdd)
+        public FileExclusionsAdd(ArrayList exclusions)
         {
             InitializeComponent();
-            this.stringAdd = stringAdd;
+            this.exclusions = exclusions;
         }
         private void FileExclusionsAdd_Load(object sender, EventArgs e)
         {
@@ -63,19 +63,19 @@ namespace DALNETOR.MessageForms
         {
             // Appends to the list the caller passed in, so the pattern reaches the caller through
             // that list. Only the constructor that takes a list sets it.
-            this.stringAdd.Add(this.textBox1.Text);
+            this.exclusions.Add(this.textBox1.Text);
             // DialogResult is set before Close so that ShowDialog returns OK to the caller.
             this.DialogResult = DialogResult.OK;
             base.Close();
         }
         private void Btn_Next_MouseEnter(object sender, EventArgs e)
         {
-            Button btn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
                 // The hover image is reloaded from disk on every enter and leave. If loading
                 // fails, the button keeps its current image and only a log line is written.
-                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -84,10 +84,10 @@ namespace DALNETOR.MessageForms
         }
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button btn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                btn_Next.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(DALNETOR.Program.m_DMexePath + "Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -194,10 +194,10 @@ namespace DALNETOR.UserControlTools
 
                         loadInfo.Add(txt_FilePath.Text);
 
-                        MessageForms.CheckPassWord checkPath = new DALNETOR.MessageForms.CheckPassWord(loadInfo);
+                        MessageForms.CheckPassWord checkpw = new DALNETOR.MessageForms.CheckPassWord(loadInfo);
 
-                        DialogResult dResult = checkPath.ShowDialog();
-                        checkPath.Dispose();
+                        DialogResult dResult = checkpw.ShowDialog();
+                        checkpw.Dispose();
                         if (dResult == DialogResult.OK)
                         {
                             this.userName = loadInfo[1].ToString();
@@ -279,14 +279,11 @@ namespace DALNETOR.UserControlTools
                 }
             }
 
-            AxEFBCOMLib.AxEFBCOM efbcomocx = LoadMain.efbComOcx;
-            int efbcnum = 36;
-
             // This is a synchronous call. The numeric argument must match the cmd element, here
             // 36.
-            string responsfary = efbcomocx.Dispatch
+            string retXml = LoadMain.efbComOcx.Dispatch
                 (
-                    (uint)efbcnum,
+                    36,
                     "<EFB><cmd>36</cmd><server>" + server.ToString() +
                     "</server><image>" + SecurityElement.Escape(txt_FilePath.Text.Trim()) +
                     "</image><DataPsw>" + SecurityElement.Escape(pjVerNo.Datapwd) +"</DataPsw>"+
@@ -297,7 +294,7 @@ namespace DALNETOR.UserControlTools
 
             // The page is replaced only when command 36 reports no error. On any error the user
             // stays here and can retry.
-            errorCode = ErrorInfoRes.ErrorrInfoCode(responsfary);
+            errorCode = ErrorInfoRes.ErrorrInfoCode(retXml);
             if (errorCode != "")
             {
                 System.Windows.Forms.MessageBox.Show(errorCode, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -369,9 +366,9 @@ namespace DALNETOR.UserControlTools
                 ArrayList loadInfoAryLst = new ArrayList();
 
                 loadInfoAryLst.Add(e.strRemoteName);
-                MessageForms.CheckPassWord checkPath = new DALNETOR.MessageForms.CheckPassWord(loadInfoAryLst);
+                MessageForms.CheckPassWord checkpw = new DALNETOR.MessageForms.CheckPassWord(loadInfoAryLst);
 
-                DialogResult dResult = checkPath.ShowDialog();
+                DialogResult dResult = checkpw.ShowDialog();
 
                 if (dResult == DialogResult.OK)
                 {

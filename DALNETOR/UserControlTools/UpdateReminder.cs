@@ -98,15 +98,15 @@ namespace DALNETOR.UserControlTools
                 // empty and the whole text is split into items. For "v2: fix A; fix B", firstNum
                 // is 3, the title is "v2:" and the items are " fix A" and " fix B".
                 int firstNum = description.IndexOf(punctuation) + 1;  //:位置
-                char[] strLine = new char[] { ';' };
+                char[] separators = new char[] { ';' };
                 // As with the colon, one full-width semicolon anywhere switches the split to that
                 // character only.
                 if (description.Contains("；"))
                 {
-                    strLine = new char[] { '；' };
+                    separators = new char[] { '；' };
                 }
 
-                string[] strItems = description.Substring(firstNum).Split(strLine);
+                string[] strItems = description.Substring(firstNum).Split(separators);
                 lbl_UpdateTitle.Text = description.Substring(0, firstNum);  //更新主题
 
                 for (int i = 0; i < strItems.Length; i++)
@@ -180,7 +180,6 @@ namespace DALNETOR.UserControlTools
 
         private void btn_Close_MouseEnter(object sender, EventArgs e)
         {
-            // Shared by mouse events, so the sender is cast rather than using btn_Close directly.
             Button btn = sender as Button;
             try {  
                 Image old = btn.BackgroundImage;
