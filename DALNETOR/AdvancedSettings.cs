@@ -341,24 +341,23 @@ namespace DALNETOR
                 // Child controls are found by their Name strings inside the user controls.
                 // ControlCollection returns null for an unknown name, so renaming one of them
                 // there ends in a NullReferenceException at run time.
-                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultFTP"]).Text.ToString();
+                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultFTP"]).Text;
                 ht.Add("ID_OffsiteCopy_DefaultFTPAddress_Value", txt);
 
                 //Server port
-                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_Port"]).Text.ToString();
+                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_Port"]).Text;
                 ht.Add("ID_OffsiteCopy_FtpServerPort", txt);
 
                 //Username
-                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultUsername"]).Text.ToString();
+                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultUsername"]).Text;
                 ht.Add("ID_OffsiteCopy_UploadUser", txt);
 
                 //Password
-                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultPassword"]).Text.ToString();                    
+                txt = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_DefaultPassword"]).Text;                    
                 ht.Add("ID_OffsiteCopy_UploadPassword", txt);
 
                 //Number of Retry
-                decimal numTime = ((NumericUpDown)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["nud_Retry"]).Value;
-                txt = numTime.ToString();
+                txt = ((NumericUpDown)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["nud_Retry"]).Value.ToString();
                 ht.Add("ID_OffsiteCopy_TimesOfRetry", txt);
 
                 //Retry interval
@@ -370,27 +369,27 @@ namespace DALNETOR
                 ht.Add("ID_OffsiteCopy_IsPASV", txt);
 
                 //Email address
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text;
                 ht.Add("ID_EmailNotification_EmailReceiver", txt);
 
                 //Form
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text;
                 ht.Add("ID_EmailNotification_EmailSender", txt);
 
                 //SMTP
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text;
                 ht.Add("ID_EmailNotification_EmailServe", txt);
 
                 //Port
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text;
                 ht.Add("ID_EmailNotification_Port", txt);
 
                 //smtp_UserName
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text;
                 ht.Add("ID_EmailNotification_UserName", txt);
 
                 //smtp_Password
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text;
                 ht.Add("ID_EmailNotification_PassWord", txt);
 
                 //Job Success  
@@ -471,27 +470,27 @@ namespace DALNETOR
                 ht.Add("ID_OffsiteCopy_IsPASV", "1");
 
                 //Email address   
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text;
                 ht.Add("ID_EmailNotification_EmailReceiver", txt);
 
                 //Form           
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text;
                 ht.Add("ID_EmailNotification_EmailSender", txt);
 
                 //SMTP           
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text;
                 ht.Add("ID_EmailNotification_EmailServe", txt);
 
                 //Port           
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text;
                 ht.Add("ID_EmailNotification_Port", txt);
 
                 //smtp_UserName           
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text;
                 ht.Add("ID_EmailNotification_UserName", txt);
 
                 //smtp_Password           
-                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text.ToString();
+                txt = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text;
                 ht.Add("ID_EmailNotification_PassWord", txt);
 
                 //Job Success  
@@ -595,7 +594,7 @@ namespace DALNETOR
                 detail.UploadPassword1 = "";
             }
             detail.FtpServerAddr1 = ftpAddress.Text;
-            detail.FtpServerPort1 = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_Port"]).Text.ToString();
+            detail.FtpServerPort1 = ((TextBox)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["txt_Port"]).Text;
             detail.TimesOfRetry1 = ((NumericUpDown)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["nud_Retry"]).Value.ToString();
             detail.RetryDelay1 = ((NumericUpDown)this.offsiteCopyControl1.Controls["Advanced_Offsite"].Controls["OffsiteControl"].Controls["upd_Interval"]).Value.ToString();
             if (rdoPASV.Checked)
@@ -608,12 +607,10 @@ namespace DALNETOR
             }
 
             #region validate source and destination
-            CreatePorjceXML create = new CreatePorjceXML();
-            string msg = create.ValidateFTP(detail);
+            string msg = new CreatePorjceXML().ValidateFTP(detail);
             // ErrorrInfoCode turns the Dispatch result into a message. An empty string counts as
             // success; anything else sets detail back to oldDetail and is shown.
-            string note = LoadMain.efbComOcx.Dispatch(80u, msg);
-            msg = ErrorInfoRes.ErrorrInfoCode(note);
+            msg = ErrorInfoRes.ErrorrInfoCode(LoadMain.efbComOcx.Dispatch(80u, msg));
             if (msg != "")
             {
                 detail = oldDetail;
@@ -724,17 +721,17 @@ namespace DALNETOR
         private void SetConsoleAdvanced()
         {
             //Email address
-            detail.EmailReceiver1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text.ToString();
+            detail.EmailReceiver1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_EmailAddress"]).Text;
             //Form
-            detail.EmailSender1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text.ToString();
+            detail.EmailSender1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Form"]).Text;
             //SMTP
-            detail.EmailServe1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text.ToString();
+            detail.EmailServe1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_SMTP"]).Text;
             //Port
-            detail.EmailPort1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text.ToString();
+            detail.EmailPort1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_Email_Port"]).Text;
             //smtp_UserName
-            detail.EmailUserName1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text.ToString();
+            detail.EmailUserName1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_UserName"]).Text;
             //smtp_Password
-            detail.EmailPassword1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text.ToString();
+            detail.EmailPassword1 = ((TextBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["txt_smtp_Password"]).Text;
             //Job Success
             detail.SendBkSucc1 = ((CheckBox)this.EmailNotificationControl1.Controls["Advanced_Email"].Controls["chb_OperationSuccess"]).Checked ? "1" : "0";
             //Job fail

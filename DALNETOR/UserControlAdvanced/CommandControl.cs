@@ -81,10 +81,10 @@ namespace DALNETOR.UserControlAdvanced
         /// </summary>
         private void Btn_Next_MouseEnter(object sender, EventArgs e)
         {
-            Button txt = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -94,10 +94,10 @@ namespace DALNETOR.UserControlAdvanced
 
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button txt = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                txt.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                btn.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {

@@ -258,7 +258,7 @@ namespace DALNETOR.UserControlAdvanced
             this.chb_SendOperation.Size = new System.Drawing.Size(15, 14);
             this.chb_SendOperation.TabIndex = 9;
             this.chb_SendOperation.UseVisualStyleBackColor = true;
-            this.chb_SendOperation.Click += new System.EventHandler(this.chb_SendOperation_CheckedChanged);
+            this.chb_SendOperation.Click += new System.EventHandler(this.chb_SendOperation_Click);
             // 
             // btn_SendEmail
             // 
@@ -310,7 +310,7 @@ namespace DALNETOR.UserControlAdvanced
             this.chb_SMTP_Setting.Size = new System.Drawing.Size(15, 14);
             this.chb_SMTP_Setting.TabIndex = 5;
             this.chb_SMTP_Setting.UseVisualStyleBackColor = true;
-            this.chb_SMTP_Setting.Click += new System.EventHandler(this.chb_SMTP_Setting_CheckedChanged);
+            this.chb_SMTP_Setting.Click += new System.EventHandler(this.chb_SMTP_Setting_Click);
             // 
             // cbo_ConnType
             // 

@@ -133,7 +133,7 @@ namespace DALNETOR.UserControlAdvanced
         /// Assigning Checked in code does not trigger it, which is why SetInitial sets Enabled
         /// itself.
         /// </summary>
-        private void chb_SMTP_Setting_CheckedChanged(object sender, EventArgs e)
+        private void chb_SMTP_Setting_Click(object sender, EventArgs e)
         {
             if (this.chb_SMTP_Setting.Checked)
             {
@@ -152,7 +152,7 @@ namespace DALNETOR.UserControlAdvanced
         /// This is also wired to Click, so the child handlers setting Checked do not call back into
         /// it. Click fires after the box toggles, so Checked here is the new state.
         /// </summary>
-        private void chb_SendOperation_CheckedChanged(object sender, EventArgs e)
+        private void chb_SendOperation_Click(object sender, EventArgs e)
         {
             if (this.chb_SendOperation.Checked)
             {
@@ -251,9 +251,7 @@ namespace DALNETOR.UserControlAdvanced
             // The edited job is sent as XML through the wait dialog, and its reply is read back
             // from mLoading.StringXml. An empty string from ErrorrInfoCode counts as success; any
             // other text is shown as the error.
-            CreatePorjceXML creatPorjXML = new CreatePorjceXML();
-            string StringXml = creatPorjXML.EditPorjXml(detail);
-            MessageLoadFormWait mLoading = new MessageLoadFormWait(StringXml);
+            MessageLoadFormWait mLoading = new MessageLoadFormWait(new CreatePorjceXML().EditPorjXml(detail));
             mLoading.ShowDialog();
             mLoading.Dispose();
             string error = ErrorInfoRes.ErrorrInfoCode(mLoading.StringXml);

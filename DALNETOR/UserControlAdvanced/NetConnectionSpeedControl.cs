@@ -113,7 +113,7 @@ namespace DALNETOR.UserControlAdvanced
         /// </summary>
         private void txt_Speed_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar != 8) && (!char.IsDigit(e.KeyChar)))
+            if ((e.KeyChar != (char)Keys.Back) && (!char.IsDigit(e.KeyChar)))
             {
                 e.Handled = true;
             }

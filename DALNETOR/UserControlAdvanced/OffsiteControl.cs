@@ -163,7 +163,7 @@ namespace DALNETOR.UserControlAdvanced
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        PorjDetail temp = new PorjDetail();
+        PorjDetail oldDetail = new PorjDetail();
         private void btn_Edit_Click(object sender, EventArgs e)
         {
             // The address is checked before the credentials, so an invalid address is reported
@@ -175,9 +175,9 @@ namespace DALNETOR.UserControlAdvanced
                 return;
             }
 
-            // The error paths below copy temp back into detail, so temp must be taken before any
+            // The error paths below copy oldDetail back into detail, so oldDetail must be taken before any
             // field of detail is written.
-            temp = detail.Clone();
+            oldDetail = detail.Clone();
             if (!chk_Anonmy.Checked)
             {
                 if (txt_DefaultUsername.Text == string.Empty)
@@ -226,26 +226,24 @@ namespace DALNETOR.UserControlAdvanced
             // passes.
             string returns = createPorjceXML.ValidateFTP(detail);
 
-            string ReturnCode = LoadMain.efbComOcx.Dispatch(80u, returns);
             // An empty string means success. Any other text is the error message shown to the
             // user.
-            returns = ErrorInfoRes.ErrorrInfoCode(ReturnCode);
+            returns = ErrorInfoRes.ErrorrInfoCode(LoadMain.efbComOcx.Dispatch(80u, returns));
             if (returns.Length > 0)
             {
-                detail.CopyFrom(temp);
+                detail.CopyFrom(oldDetail);
                 MessageBox.Show(returns, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string xml = createPorjceXML.EditPorjXml(detail);
             // The wait dialog performs the save, and its StringXml result is mapped to a message
             // in the same way as the check.
-            MessageLoadFormWait dialog = new MessageLoadFormWait(xml);
+            MessageLoadFormWait dialog = new MessageLoadFormWait(createPorjceXML.EditPorjXml(detail));
             dialog.ShowDialog();
             dialog.Dispose();
             returns = ErrorInfoRes.ErrorrInfoCode(dialog.StringXml);
             if (returns.Length > 0)
             {
-                detail.CopyFrom(temp);
+                detail.CopyFrom(oldDetail);
                 MessageBox.Show(returns, Main.porjTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -260,12 +258,12 @@ namespace DALNETOR.UserControlAdvanced
         /// </summary>
         private void btn_Edit_MouseEnter(object sender, EventArgs e)
         {
-            Button btn1 = sender as Button;
+            Button btn = sender as Button;
 
             try
             {
-                Image old = btn1.BackgroundImage;
-                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)
@@ -276,12 +274,12 @@ namespace DALNETOR.UserControlAdvanced
 
         private void btn_Edit_MouseLeave(object sender, EventArgs e)
         {
-            Button btn1 = sender as Button;
+            Button btn = sender as Button;
 
             try
             {
-                Image old = btn1.BackgroundImage;
-                btn1.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                Image old = btn.BackgroundImage;
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
                 if (old != null) old.Dispose();
             }
             catch (Exception ex)
@@ -295,7 +293,7 @@ namespace DALNETOR.UserControlAdvanced
         {
             // Only digits and backspace (char 8) can be typed. With MaxLength 5 the port box holds
             // at most five digits.
-            if (e.KeyChar == 8 || char.IsDigit(e.KeyChar))
+            if (e.KeyChar == (char)Keys.Back || char.IsDigit(e.KeyChar))
             {
                 e.Handled = false;
             }

@@ -113,7 +113,7 @@ namespace DALNETOR.UserControlAdvanced
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "OptionPwdUIControl";
             this.Size = new System.Drawing.Size(630, 111);
-            this.Load += new System.EventHandler(this.PwdProtectionControl_Load);
+            this.Load += new System.EventHandler(this.OptionPwdUIControl_Load);
             this.Advanced_PWD_Protect.ResumeLayout(false);
             this.Advanced_PWD_Protect.PerformLayout();
             this.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace DALNETOR.UserControlAdvanced
             this.detail = detail;
         }
 
-        private void PwdProtectionControl_Load(object sender, EventArgs e)
+        private void OptionPwdUIControl_Load(object sender, EventArgs e)
         {
             Load_Control_Source();
 
@@ -41,11 +41,10 @@ namespace DALNETOR.UserControlAdvanced
                 chk_ui_Pwd.Checked = false;
             }
 
-            string xmllist = LoadMain.efbComOcx.Dispatch(112u, @"<EFB><cmd>112</cmd><compList></compList><server></server></EFB>");//0启用
-            System.Xml.XmlDocument xml1 = new System.Xml.XmlDocument();
-            xml1.LoadXml(xmllist);
-            System.Xml.XmlNode itemTxt1 = xml1.DocumentElement;
-            if (itemTxt1.SelectSingleNode("dwErr").InnerText == "0")
+            string xml = LoadMain.efbComOcx.Dispatch(112u, @"<EFB><cmd>112</cmd><compList></compList><server></server></EFB>");//0启用
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(xml);
+            if (doc.DocumentElement.SelectSingleNode("dwErr").InnerText == "0")
             {
                 chk_Restore.Checked = true;
             }
@@ -106,10 +105,10 @@ namespace DALNETOR.UserControlAdvanced
         /// <param name="e">事件参数</param>
         private void Btn_Next_MouseEnter(object sender, EventArgs e)
         {
-            Button bn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Hover.png");
             }
             catch (Exception ex)
             {
@@ -123,10 +122,10 @@ namespace DALNETOR.UserControlAdvanced
         /// <param name="e">事件参数</param>
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
         {
-            Button bn_Next = sender as Button;
+            Button btn = sender as Button;
             try
             {
-                bn_Next.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
+                btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image/imageMain/ButtonBG_Normal.png");
             }
             catch (Exception ex)
             {
